@@ -124,6 +124,12 @@ namespace GetRichOrDoTA
             this.type = "Sound";
         }
 
+        /// <summary>
+        /// Milliseconds stored unchanged, like the bool overload below.
+        /// </summary>
+        public Sound(string name, ulong fireAt, ulong removeAt)
+            : this(name, fireAt, removeAt, true) { }
+
         public Sound(string name, ulong fireAt, ulong removeAt, bool IsUInt64)
         {
             this.name = name;

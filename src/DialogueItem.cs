@@ -30,6 +30,12 @@ namespace GetRichOrDoTA
             highlighted = false;
         }
         /// <summary>
+        /// A visible option that has no ID of its own.
+        /// </summary>
+        public DialogueItem(string displayText, int leadsTo)
+            : this(displayText, leadsTo, true, 0) { }
+
+        /// <summary>
         /// Empty constructor for deserialization leaves visible and highlighted false and
         /// clickCount zero.
         /// </summary>

@@ -15,6 +15,15 @@ namespace GetRichOrDoTA
     /// </summary>
     class EndCue : Cue
     {
+        /// <summary>
+        /// Milliseconds, like the bool overload below.
+        /// </summary>
+        public EndCue(string name, UInt64 fireAt)
+            : this(name, fireAt, 0, true) { }
+
+        public EndCue(string name, UInt64 fireAt, UInt64 removeAt)
+            : this(name, fireAt, removeAt, true) { }
+
         public EndCue(string name, UInt64 fireAt, UInt64 removeAt, bool IsUInt64)
         {
             this.name = name;

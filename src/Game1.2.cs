@@ -854,8 +854,8 @@ namespace GetRichOrDoTA
 
             if (isInWalkingZone(egoNewPos, room))
             {
-                e.position.pos.X = egoNewPos.X;
-                e.position.pos.Y = egoNewPos.Y;
+                e.position.X = egoNewPos.X;
+                e.position.Y = egoNewPos.Y;
             }
                 
             

@@ -185,10 +185,10 @@ namespace GetRichOrDoTA
             ulong total = 0;
             // Uses the TimeSpan components, not TotalMilliseconds, so whole days are dropped: at 1
             // day 0 h 0 m 2 s 5 ms this returns 2005.
-            total = (ulong)gameTime.TotalRealTime.Milliseconds;
-            total += (ulong)gameTime.TotalRealTime.Seconds * 1000;
-            total += (ulong)gameTime.TotalRealTime.Minutes * 60000;
-            total += (ulong)gameTime.TotalRealTime.Hours * 3600000;
+            total = (ulong)gameTime.TotalGameTime.Milliseconds;
+            total += (ulong)gameTime.TotalGameTime.Seconds * 1000;
+            total += (ulong)gameTime.TotalGameTime.Minutes * 60000;
+            total += (ulong)gameTime.TotalGameTime.Hours * 3600000;
             return total;
         }
 

@@ -373,7 +373,7 @@ namespace GetRichOrDoTA
 
             displayed.Add(new Sound("wilsonDota", 0f, 2f));
             displayed.Add(new Text("text0_1", 0, 2500, "Wilson is playing DoDA", Vector2.Zero, Color.Black, "di"));
-            SceneAction.Add(new Graphic("wilsonChair",0,8500,Content.Load<Texture2D>("wilsonChair"),new Vector2(188,50),Color.White));
+            SceneAction.Add(new Graphic("wilsonChair",0,8500,Content.Load<Texture2D>("wilsonChair"),new Vector2(188,50),Color.White, true));
 
 
             SceneAction.Add(new Sound("somethingTerrible", 2500, 6000,true));
@@ -381,37 +381,37 @@ namespace GetRichOrDoTA
             // apart by their time windows: 2500 to 5700, then 5700 to 8500.
             SceneAction.Add(new Text("text0_2", 2500, 5700, "He is a major pro and already has three kills.", new Vector2(10,10), Color.White, "di"));
             SceneAction.Add(new Text("text0_2", 5700, 8500, "But then, something terrible happens", new Vector2(10, 10), Color.White, "di"));
-            SceneAction.Add(new Background("frontDoor", 8500, 12000, Content.Load<Texture2D>("frontDoor")));
+            SceneAction.Add(new Background("frontDoor", 8500, 12000, Content.Load<Texture2D>("frontDoor"), true));
             SceneAction.Add(new Text("text0_2.1", 8500, 12000, "His DoDA hating Dad comes home from work early", Vector2.Zero, Color.Black, "di"));
             SceneAction.Add(new Sound("DoorAttack", 8500, 12, true));
 
-            SceneAction.Add(new Graphic("sonDiss", 12000, 17000, Content.Load<Texture2D>("sonDiss"), new Vector2(167, 50), Color.White));
+            SceneAction.Add(new Graphic("sonDiss", 12000, 17000, Content.Load<Texture2D>("sonDiss"), new Vector2(167, 50), Color.White, true));
             SceneAction.Add(new Text("text0_3", 12000, 17000, "Son I am disappoint. I told you to code me a butterfly game", new Vector2(10, 10), Color.White, "sp"));
-            SceneAction.Add(new Graphic("wilsonClose", 17000, 21500, Content.Load<Texture2D>("wilsonClose"), new Vector2(300, 50), Color.White));
+            SceneAction.Add(new Graphic("wilsonClose", 17000, 21500, Content.Load<Texture2D>("wilsonClose"), new Vector2(300, 50), Color.White, true));
             SceneAction.Add(new Text("text0_4", 17000, 21500, "But Dad! I'm still downloading the compiler", new Vector2(10, 10), Color.White, "sp"));
-            SceneAction.Add(new Graphic("sonDiss", 21500, 26000, Content.Load<Texture2D>("sonDiss"), new Vector2(167, 50), Color.White));
+            SceneAction.Add(new Graphic("sonDiss", 21500, 26000, Content.Load<Texture2D>("sonDiss"), new Vector2(167, 50), Color.White, true));
             SceneAction.Add(new Text("text_05", 21500, 26000, "Downloading the compiler my dick! That's the last straw! Come with me", new Vector2(10, 10), Color.White, "sp"));
             SceneAction.Add(new Sound("codeButterfly", 12000, 0,true));
             SceneAction.Add(new Sound("downCompiler", 17000, 0,true));
             SceneAction.Add(new Sound("myDick", 21500, 36000, true)); 
-            SceneAction.Add(new Background("meanStreets", 26000, 50000, Content.Load<Texture2D>("meanStreets")));
+            SceneAction.Add(new Background("meanStreets", 26000, 50000, Content.Load<Texture2D>("meanStreets"), true));
           
             // Three car stages hand off at the same position and time so the car never jumps. The
             // car slides in from x 1280 to x 500 between 26000 and 27000, stands as a still
             // graphic at (500, 600) until 30000, then drives from x 500 to x -400 by 32000, which
             // is 900 units over 2000.
-            SceneAction.Add(new Animation("car move",26000, 27000,new Vector2(1280f,600),new Vector2(500f,600f), 15, true,Content.Load<Texture2D>("prelude")));
-            SceneAction.Add(new Graphic("prelude",27000,30000,Content.Load<Texture2D>("prelude"),new Vector2(500,600),Color.White));
+            SceneAction.Add(new Animation("car move",26000, 27000,new Vector2(1280f,600),new Vector2(500f,600f), 15, true,Content.Load<Texture2D>("prelude"), true));
+            SceneAction.Add(new Graphic("prelude",27000,30000,Content.Load<Texture2D>("prelude"),new Vector2(500,600),Color.White, true));
             // This uses the player's position at the moment the loader runs, not at 28000.
-            SceneAction.Add(new Graphic("stick", 28000, 50000, Content.Load<Texture2D>("stick"), ego.position, Color.White));
-            SceneAction.Add(new Animation("car move",30000,32000,new Vector2(500f,600),new Vector2(-400f,600f),10,true,Content.Load<Texture2D>("prelude")));
+            SceneAction.Add(new Graphic("stick", 28000, 50000, Content.Load<Texture2D>("stick"), ego.position, Color.White, true));
+            SceneAction.Add(new Animation("car move",30000,32000,new Vector2(500f,600),new Vector2(-400f,600f),10,true,Content.Load<Texture2D>("prelude"), true));
 
 
 
             // The Ferrari animation ends exactly at F40's room position, and the still graphic
             // starts there at 34500, the same time the animation ends.
-            SceneAction.Add(new Animation("ferrari move",34000, 34500, new Vector2(1280f,550f), F40.position.pos,15, true, Content.Load<Texture2D>("F40")));
-            SceneAction.Add(new Graphic("F40", 34500, 50000, Content.Load<Texture2D>("F40"), F40.position, Color.White));
+            SceneAction.Add(new Animation("ferrari move",34000, 34500, new Vector2(1280f,550f), F40.position.pos,15, true, Content.Load<Texture2D>("F40"), true));
+            SceneAction.Add(new Graphic("F40", 34500, 50000, Content.Load<Texture2D>("F40"), F40.position, Color.White, true));
 
 
 
@@ -419,7 +419,7 @@ namespace GetRichOrDoTA
 
             // Adickle starts at the Ferrari's x, so he appears to step out of the car, and he
             // walks to x 1000 between 36000 and 40000.
-            AnimatedCharacter adickle = new AnimatedCharacter("Adickle", 36000, 40000, new Vector2(F40.position.X, 350), new Vector2(1000f, 350f), 10, true, Content.Load<Texture2D>("adickleWalks"));
+            AnimatedCharacter adickle = new AnimatedCharacter("Adickle", 36000, 40000, new Vector2(F40.position.X, 350), new Vector2(1000f, 350f), 10, true, Content.Load<Texture2D>("adickleWalks"), true);
             // The same sprite sheet serves as the left-facing texture.
             adickle.leftTex = adickle.sprite;
             adickle.numFrames = 4;
@@ -471,7 +471,7 @@ namespace GetRichOrDoTA
             // object sits.
             displayed.Add(new Graphic("grafitti", 0f, 100f, Content.Load<Texture2D>("bmanNote"), bmanNote.position.pos, Color.White));
 
-            displayed.Add(new Graphic("tony", 0f, 25f, Content.Load<Texture2D>("tones"), tones.position, Microsoft.Xna.Framework.Graphics.Color.White));
+            displayed.Add(new Graphic("tony", 0f, 25f, Content.Load<Texture2D>("tones"), tones.position, Color.White));
             
 
             // Each sound starts at the same time as the caption it voices. Captions with no sound

@@ -12,7 +12,6 @@ using System.Media;
 
 
 #region XXXFromLobbyCode
-using System.Windows.Forms;
 
 #endregion
 

@@ -15,8 +15,8 @@ namespace GetRichOrDoTA
     /// </summary>
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
-        Cue cue;
-        Cue music;
+        Microsoft.Xna.Framework.Audio.Cue cue;
+        Microsoft.Xna.Framework.Audio.Cue music;
         GameTime globalGameTime;
         bool playingMusic = false;
 
@@ -702,7 +702,7 @@ namespace GetRichOrDoTA
             GraphicsDevice.Clear(Color.Black);
             // Every state draws inside this single Begin and End pair, so draw helpers must not
             // call Begin or End themselves.
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
             if (gameState.currentState == GameState.State.StartPrompt)
             {
                 DrawStartPrompt();

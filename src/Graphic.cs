@@ -42,6 +42,15 @@ namespace GetRichOrDoTA
             this.type = "Graphic";
         }
         /// <summary>
+        /// Seconds, like the two above, with no tint.
+        /// </summary>
+        public Graphic(string name, float fireAt, float removeAt, Texture2D sprite, Vector2 location)
+            : this(name, fireAt, removeAt, sprite, location, Color.White) { }
+
+        public Graphic(string name, float fireAt, float removeAt, Texture2D sprite, AngVector2 location)
+            : this(name, fireAt, removeAt, sprite, location, Color.White) { }
+
+        /// <summary>
         /// The trailing bool only separates this overload from the float one; these times are
         /// already on the cue timeline and are stored unchanged.
         /// </summary>

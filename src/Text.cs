@@ -36,6 +36,18 @@ namespace GetRichOrDoTA
             this.textBoxType = textBoxType;
         }
         /// <summary>
+        /// Times are taken as milliseconds unchanged, like the bool overload below.
+        /// </summary>
+        public Text(string name, UInt64 fireAt, UInt64 removeAt, string displayText)
+            : this(name, fireAt, removeAt, displayText, Vector2.Zero, Color.Black, null, true) { }
+
+        public Text(string name, UInt64 fireAt, UInt64 removeAt, string displayText, Vector2 location, Color textColour)
+            : this(name, fireAt, removeAt, displayText, location, textColour, null, true) { }
+
+        public Text(string name, UInt64 fireAt, UInt64 removeAt, string displayText, Vector2 location, Color textColour, string textBoxType)
+            : this(name, fireAt, removeAt, displayText, location, textColour, textBoxType, true) { }
+
+        /// <summary>
         /// The bool banana only separates this overload; its times are already on the cue timeline
         /// and stay unchanged.
         /// </summary>

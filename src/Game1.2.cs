@@ -395,9 +395,8 @@ namespace GetRichOrDoTA
             if ((gamePadState.DPad.Down == ButtonState.Pressed && prevGamePadState.DPad.Down == ButtonState.Released)
                 || (gamePadState.ThumbSticks.Left.Y < 0f && prevGamePadState.ThumbSticks.Left.Y == 0f))
             {
-                // The pointer can reach 3 here, but the switch below has no case for 3, so ySelPos
-                // keeps its previous value and A does nothing there.
-                if (menuPointingTo < 3)
+                // This menu has three entries, indices 0 to 2.
+                if (menuPointingTo < 2)
                     menuPointingTo++;
             }
 
@@ -770,10 +769,9 @@ namespace GetRichOrDoTA
             }
 
 
-            // Left appears in both the up and down conditions, so a Left press moves forward and
-            // then back, leaving the pointer where it was.
+            // Up or Right moves to the next item, Down or Left to the previous one.
             if ((gamePadState.DPad.Up == ButtonState.Pressed && prevGamePadState.DPad.Up == ButtonState.Released)
-                || (gamePadState.DPad.Left == ButtonState.Pressed && prevGamePadState.DPad.Left == ButtonState.Released))
+                || (gamePadState.DPad.Right == ButtonState.Pressed && prevGamePadState.DPad.Right == ButtonState.Released))
             {
                 int lenList = gameState.currentInventory.Count, inventoryPointer = gameState.inventoryItemPointedTo;
                 if (lenList > 0)

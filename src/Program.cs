@@ -14,6 +14,7 @@ namespace GetRichOrDoTA
             {
                 using (Game1 game = new Game1())
                 {
+                    game.Components.Add(new Stubs.KeyboardGamePad(game));
                     game.Run();
                 }
             }

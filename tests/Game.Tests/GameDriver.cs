@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using GetRichOrDoTA;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Starts the real Game1 as Program.Main does (with the keyboard pad stand-in) and runs it
+    /// frame by frame: SDL's events are pumped as the run loop does, then Update and Draw get a
+    /// game clock that the test moves on. Keys go in through MonoGame's keyboard state, so the
+    /// stand-in turns them into pad buttons as it does for a player.
+    /// </summary>
+    public sealed class GameDriver : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public readonly Game1 Game;
+        readonly List<Keys> keys;
+        readonly MethodInfo pump, update, draw;
+        readonly object platform;
+        TimeSpan clock;
+
+        public GameDriver()
+        {
+            Game = new Game1();
+            Game.Components.Add(new Stubs.KeyboardGamePad(Game));
+            platform = typeof(Microsoft.Xna.Framework.Game).GetField("Platform", Any).GetValue(Game);
+            pump = platform.GetType().GetMethod("SdlRunLoop", Any);
+            update = typeof(Game1).GetMethod("Update", Any);
+            draw = typeof(Game1).GetMethod("Draw", Any);
+            keys = (List<Keys>)typeof(Keyboard).GetField("_keys", Any).GetValue(null);
+            Game.RunOneFrame();
+            clock = TimeSpan.FromSeconds(1);
+            Frames(2);
+        }
+
+        /// <summary>The game's own field or property of that name.</summary>
+        public T Get<T>(string name)
+        {
+            FieldInfo field = typeof(Game1).GetField(name, Any);
+            if (field != null)
+                return (T)field.GetValue(Game);
+            return (T)typeof(Game1).GetProperty(name, Any).GetValue(Game);
+        }
+
+        public void Set(string name, object value)
+        {
+            typeof(Game1).GetField(name, Any).SetValue(Game, value);
+        }
+
+        /// <summary>Calls one of the game's own methods.</summary>
+        public object Call(string name, params object[] args)
+        {
+            return typeof(Game1).GetMethod(name, Any).Invoke(Game, args);
+        }
+
+        public GameState State
+        {
+            get { return Get<GameState>("gameState"); }
+        }
+
+        /// <summary>Runs frames of the given length in milliseconds.</summary>
+        public void Frames(int count, int ms = 16)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                pump.Invoke(platform, null);
+                clock += TimeSpan.FromMilliseconds(ms);
+                var time = new GameTime(clock, TimeSpan.FromMilliseconds(ms));
+                update.Invoke(Game, new object[] { time });
+                draw.Invoke(Game, new object[] { time });
+            }
+        }
+
+        /// <summary>Holds the keys for a few frames, then lets go for a few more.</summary>
+        public void Press(params Keys[] pressed)
+        {
+            keys.AddRange(pressed);
+            Frames(3);
+            foreach (Keys key in pressed)
+                keys.Remove(key);
+            Frames(3);
+        }
+
+        public void Hold(Keys key)
+        {
+            keys.Add(key);
+        }
+
+        public void Release(Keys key)
+        {
+            keys.Remove(key);
+        }
+
+        /// <summary>Runs frames until the state is reached, failing after the given game time.</summary>
+        public void RunUntil(Func<bool> done, int maxMs = 120000, int ms = 16)
+        {
+            for (int t = 0; !done(); t += ms)
+            {
+                Assert.True(t < maxMs, "not reached within " + maxMs + " ms");
+                Frames(1, ms);
+            }
+        }
+
+        /// <summary>
+        /// Behind the content warning, answered Yes: the main menu, with pad one in control.
+        /// </summary>
+        public void ToMenu()
+        {
+            State.currentState = GameState.State.Menu;
+            Frames(2);
+        }
+
+        public void Dispose()
+        {
+            keys.Clear();
+            typeof(GamePad).GetMethod("CloseDevices", Any).Invoke(null, null);
+            Game.Dispose();
+        }
+    }
+}

@@ -533,7 +533,7 @@ namespace GetRichOrDoTA
             meanStreets2.topRoom  = backAlley.ID;
             meanStreets2.leftXMargin = 50;
             meanStreets2.topYMargin = 200;
-            meanStreets2.textureName = "MeanStreets2";
+            meanStreets2.textureName = "meanStreets2";
             meanStreets2.walkingZone.Add(new Rectangle(0, 565, 1280, 155));
             meanStreets2.walkingZone.Add(new Rectangle(508, 467, 255, 178));
             meanStreets2.hotSpots.Add(new RoomChangeHS(new Rectangle(524, 274, 206, 280), true, backAlley.ID, "backAlley"));
@@ -551,7 +551,7 @@ namespace GetRichOrDoTA
             backAlley.hotSpots.Add(new RoomChangeHS(new Rectangle(0, 600, 1280, 160), true, meanStreets2.ID, true, new Vector2(400, 350), "jur")); //for returning to the other room
             backAlley.isEgoVisible = false;
             backAlley.characters.Add(tones);
-            backAlley.textureName = "BackAlley";
+            backAlley.textureName = "backAlley";
             backAlley.hotSpots.Add(tonyHS1);
             //Add in grafitti hotspot
             bmanGrafittiHS = new CustomHS(new Rectangle((int)bmanNote.position.X, (int)bmanNote.position.Y, 169, 65), true, BManGraffiti_Click, "Graffiti", "look");
@@ -565,7 +565,7 @@ namespace GetRichOrDoTA
             bakery.hotSpots.Add(new RoomChangeHS(new Rectangle(0, 600, 1280, 160), true, meanStreets.ID, "jur"));
             bakery.gameobjects.Add(bakerTable);
             bakery.hotSpots.Add(bakerHS1);            
-            bakery.textureName = "Bakery";
+            bakery.textureName = "bakery";
             bakery.hotSpots.Add(new ItemHS(new Rectangle((int)baker.position.X, (int)baker.position.Y, ((int)(280 * 1)), ((int)(492 * 1))), true, new Item("mcdonalds", "mcdonalds", true, "fast food"), baker_sell_hello.ID, "jur"));
             bakery.hotSpots.Add(bakerSpismPieHS);
             bakery.songName = "beat3";

@@ -122,6 +122,9 @@ namespace Game.Tests
             keys.Clear();
             typeof(GamePad).GetMethod("CloseDevices", Any).Invoke(null, null);
             Game.Dispose();
+            // The game shut OpenAL down; let the next game in this process start it again.
+            FieldInfo sound = typeof(Microsoft.Xna.Framework.Audio.SoundEffect).GetField("_systemState", Any);
+            sound.SetValue(null, Enum.ToObject(sound.FieldType, 0));
         }
     }
 }

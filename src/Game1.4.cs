@@ -449,11 +449,11 @@ namespace GetRichOrDoTA
                     smallestMove.Y = rec.Y;
                 }
                 
-                // Tested after dist1, so when both edges beat curDist the right edge wins even if
-                // the left one is nearer.
-                if (dist2 < curDist)
+                // The right edge wins only if it is also nearer than the left one; the feet line
+                // then ends on that edge.
+                if (dist2 < curDist && dist2 < dist1)
                 {
-                    smallestMove.X = rec.X + rec.Width;
+                    smallestMove.X = rec.X + rec.Width - 50;
                     smallestMove.Y = rec.Y;
                 }
             }

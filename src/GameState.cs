@@ -262,14 +262,14 @@ namespace GetRichOrDoTA
             return false;
         }
         /// <summary>
-        /// Vertical moves jump nine indices and 100 px, and only when the target index exists.
+        /// Vertical moves jump one row of ten indices and 100 px, and only when the target index exists.
         /// </summary>
         public bool moveInvUp()
         {
-            if (!((inventoryItemPointedTo - (9)) < 0))
+            if (!((inventoryItemPointedTo - (10)) < 0))
             {
                 selectRect.Y = selectRect.Y - 100;
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < 10; i++)
                 {
                     inventoryItemPointedTo = inventoryItemPointedTo - 1;
                 }
@@ -283,11 +283,11 @@ namespace GetRichOrDoTA
 
         public bool moveInvDown()
         {
-            if ((inventoryItemPointedTo + 9) < (currentInventory.Count))
+            if ((inventoryItemPointedTo + 10) < (currentInventory.Count))
             {
                 selectRect.Y = selectRect.Y + 100;
 
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < 10; i++)
                 {
                     inventoryItemPointedTo = inventoryItemPointedTo + 1;
                 }

@@ -76,12 +76,14 @@ namespace GetRichOrDoTA
                             {
                                 currCutScene.currentlyDisplayedObjects.Add(currCho);
                                 currCutScene.allSceneObjects.Remove(currCho);
+                                i--;
                             }
                         }
                         else
                         {
                             currCutScene.currentlyDisplayedObjects.Add(currCho);
                             currCutScene.allSceneObjects.Remove(currCho);
+                            i--;
                         }
                         if (currCho.type == "End")
                         {

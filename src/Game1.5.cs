@@ -306,6 +306,7 @@ namespace GetRichOrDoTA
             bmanChat3.options.Add(new DialogueItem("Job", bman3_job.ID, true, 0));
             bmanChat3.options.Add(new DialogueItem("Concern", bman3_concern.ID, false, 1));
             bmanChat3.options.Add(new DialogueItem("Weed", bman3_weed.ID, true, 2));
+            bmanChat3.setBoundRects();
            
             //Geek
             geekChat1.options.Add(new DialogueItem("Coding", geek_programming.ID, true, 0));

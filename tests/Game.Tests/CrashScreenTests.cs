@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using GetRichOrDoTA;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -31,12 +30,7 @@ namespace Game.Tests
             }
             finally
             {
-                // As GameDriver.Dispose does, so the next game in this process starts cleanly.
-                keys.Clear();
-                typeof(GamePad).GetMethod("CloseDevices", Any).Invoke(null, null);
-                crash.Dispose();
-                FieldInfo sound = typeof(SoundEffect).GetField("_systemState", Any);
-                sound.SetValue(null, Enum.ToObject(sound.FieldType, 0));
+                GameDriver.ShutDown(crash);
             }
         }
     }

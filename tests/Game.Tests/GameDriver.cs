@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
+using System.Threading;
 using GetRichOrDoTA;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -117,14 +121,85 @@ namespace Game.Tests
             Frames(2);
         }
 
+        /// <summary>New Game from the menu and the opening scene run to its end: play in Mean Streets.</summary>
+        public void ToNormalPlay()
+        {
+            ToMenu();
+            Press(Keys.Space);
+            Assert.Equal(GameState.State.CutScene, State.currentState);
+            RunUntil(() => State.currentState != GameState.State.CutScene, 45000, 100);
+            Assert.Equal(GameState.State.NormalGamePlay, State.currentState);
+            Assert.Equal("Mean Streets", State.currentRoomName);
+        }
+
+        /// <summary>Holds a key until done, then lets go.</summary>
+        public void HoldUntil(Keys key, Func<bool> done, int maxMs = 20000)
+        {
+            Hold(key);
+            RunUntil(done, maxMs);
+            Release(key);
+            Frames(2);
+        }
+
+        /// <summary>Steers the cursor with the right stick to within one step (13 px) of the point.</summary>
+        public void MoveCursorTo(float x, float y)
+        {
+            Cursor cursor = Get<Cursor>("cursor");
+            Steer(() => x - cursor.position.X, Keys.J, Keys.L);
+            Steer(() => y - cursor.position.Y, Keys.I, Keys.K);
+        }
+
+        void Steer(Func<float> distance, Keys less, Keys more)
+        {
+            if (Math.Abs(distance()) > 13)
+                HoldUntil(distance() < 0 ? less : more, () => Math.Abs(distance()) <= 13, 5000);
+        }
+
         public void Dispose()
         {
-            keys.Clear();
+            CloseContentWarning();
+            ShutDown(Game);
+        }
+
+        /// <summary>
+        /// Disposes a game so that the next one in this process starts as in a new process: its
+        /// pads are closed while SDL still runs, and OpenAL stays up for the next game (the
+        /// sound instances MonoGame pools would not play in a new OpenAL context).
+        /// </summary>
+        public static void ShutDown(Microsoft.Xna.Framework.Game game)
+        {
+            ((List<Keys>)typeof(Keyboard).GetField("_keys", Any).GetValue(null)).Clear();
             typeof(GamePad).GetMethod("CloseDevices", Any).Invoke(null, null);
-            Game.Dispose();
-            // The game shut OpenAL down; let the next game in this process start it again.
             FieldInfo sound = typeof(Microsoft.Xna.Framework.Audio.SoundEffect).GetField("_systemState", Any);
             sound.SetValue(null, Enum.ToObject(sound.FieldType, 0));
+            game.Dispose();
+        }
+
+        /// <summary>
+        /// Closes a content warning left open, as a player would, before SDL shuts down: SDL
+        /// shows the dialog from a child process of this one.
+        /// </summary>
+        static void CloseContentWarning()
+        {
+            var watch = Stopwatch.StartNew();
+            while (Guide.IsVisible)
+            {
+                Assert.True(watch.ElapsedMilliseconds < 10000, "the content warning did not close");
+                foreach (string dir in Directory.GetDirectories("/proc"))
+                {
+                    int pid;
+                    string stat;
+                    if (!int.TryParse(Path.GetFileName(dir), out pid))
+                        continue;
+                    try { stat = File.ReadAllText(dir + "/stat"); }
+                    catch (IOException) { continue; }
+                    // pid (name) state ppid ...
+                    string[] fields = stat.Substring(stat.LastIndexOf(')') + 2).Split(' ');
+                    if (int.Parse(fields[1]) == Environment.ProcessId)
+                        Process.GetProcessById(pid).Kill();
+                }
+                Thread.Sleep(50);
+            }
         }
     }
 }

@@ -37,9 +37,7 @@ namespace Game.Tests
         {
             using (var driver = new GameDriver())
             {
-                driver.ToMenu();
-                driver.Press(Keys.Space);
-                driver.RunUntil(() => driver.State.currentState == GameState.State.NormalGamePlay, 60000, 50);
+                driver.ToNormalPlay();
 
                 driver.Press(Keys.Enter);
                 Assert.Equal(GameState.State.InGameMenu, driver.State.currentState);

@@ -13,7 +13,7 @@ namespace Game.Tests
         {
             using (var driver = new GameDriver())
             {
-                ToNormalPlay(driver);
+                driver.ToNormalPlay();
                 GameState state = driver.State;
                 // Items the story gives earlier, added as the game's own loaders add them: the
                 // order as LoadBaker_Order, the fast food as LoadKov_Buy, the weed as
@@ -77,7 +77,7 @@ namespace Game.Tests
         {
             using (var driver = new GameDriver())
             {
-                ToNormalPlay(driver);
+                driver.ToNormalPlay();
                 GameState state = driver.State;
                 // The baker's order as LoadBaker_Order hands it over, and the $10 that
                 // LoadAdi_BallerLesson pays.
@@ -85,8 +85,8 @@ namespace Game.Tests
                 state.money += 10;
 
                 // Left to the fast food place, in at its door, the order held on Kov.
-                WalkUntil(driver, Keys.Left, () => driver.State.currentRoomName == "Ouside BIFO");
-                MoveCursorTo(driver, 760, 350);
+                driver.HoldUntil(Keys.Left, () => driver.State.currentRoomName == "Ouside BIFO");
+                driver.MoveCursorTo(760, 350);
                 driver.Press(Keys.Space);
                 Assert.Equal("Inside BIFO", state.currentRoomName);
                 driver.Press(Keys.D);
@@ -105,13 +105,13 @@ namespace Game.Tests
                 // B says goodbye; out, right to Mean Streets, in at the bakery, fast food on the baker.
                 driver.Press(Keys.B);
                 driver.RunUntil(() => driver.State.currentState == GameState.State.NormalGamePlay, 10000, 100);
-                MoveCursorTo(driver, 760, 650);
+                driver.MoveCursorTo(760, 650);
                 driver.Press(Keys.Space);
-                WalkUntil(driver, Keys.Right, () => driver.State.currentRoomName == "Mean Streets");
-                MoveCursorTo(driver, 960, 300);
+                driver.HoldUntil(Keys.Right, () => driver.State.currentRoomName == "Mean Streets");
+                driver.MoveCursorTo(960, 300);
                 driver.Press(Keys.Space);
                 Assert.Equal("Bakery", state.currentRoomName);
-                MoveCursorTo(driver, 560, 300);
+                driver.MoveCursorTo(560, 300);
                 driver.Press(Keys.D);
                 Assert.Equal("mcdonalds", Cursor<string>(driver, "inventoryTextureName"));
                 driver.Press(Keys.Space);
@@ -128,7 +128,7 @@ namespace Game.Tests
         {
             using (var driver = new GameDriver())
             {
-                ToNormalPlay(driver);
+                driver.ToNormalPlay();
                 List<string> textbox = driver.Get<List<string>>("textboxText");
 
                 // 4 s standing still: too early for the first tip (5 s).
@@ -151,48 +151,11 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>
-        /// New Game from the menu, and the opening cutscene run to its end (40 s of scene time):
-        /// Mean Streets in normal play.
-        /// </summary>
-        static void ToNormalPlay(GameDriver driver)
-        {
-            driver.ToMenu();
-            driver.Press(Keys.Space);
-            Assert.Equal(GameState.State.CutScene, driver.State.currentState);
-            driver.RunUntil(() => driver.State.currentState == GameState.State.NormalGamePlay, 45000, 100);
-            Assert.Equal("Mean Streets", driver.State.currentRoomName);
-        }
-
         /// <summary>A field of the game's cursor (its class is internal to the game).</summary>
         static T Cursor<T>(GameDriver driver, string name)
         {
             object cursor = driver.Get<object>("cursor");
             return (T)cursor.GetType().GetField(name).GetValue(cursor);
-        }
-
-        /// <summary>Pushes the right stick until the cursor reaches x, then y.</summary>
-        static void MoveCursorTo(GameDriver driver, float x, float y)
-        {
-            Vector2 at = Cursor<Vector2>(driver, "position");
-            Keys key = x < at.X ? Keys.J : Keys.L;
-            driver.Hold(key);
-            driver.RunUntil(() => (Cursor<Vector2>(driver, "position").X < x) == (key == Keys.J), 5000);
-            driver.Release(key);
-            key = y < at.Y ? Keys.I : Keys.K;
-            driver.Hold(key);
-            driver.RunUntil(() => (Cursor<Vector2>(driver, "position").Y < y) == (key == Keys.I), 5000);
-            driver.Release(key);
-            driver.Frames(2);
-        }
-
-        /// <summary>Holds the left stick one way until the condition holds.</summary>
-        static void WalkUntil(GameDriver driver, Keys arrow, System.Func<bool> done)
-        {
-            driver.Hold(arrow);
-            driver.RunUntil(done, 10000);
-            driver.Release(arrow);
-            driver.Frames(2);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Game.Tests
         {
             using (var driver = new GameDriver())
             {
-                ToMeanStreets(driver);
+                driver.ToNormalPlay();
                 Room meanStreets = driver.Get<Room>("meanStreets");
                 Character wilson = Ego(driver);
                 Vector2 start = wilson.position.pos;
@@ -37,11 +37,11 @@ namespace Game.Tests
                 Assert.Equal(520, wilson.position.Y + 350);
 
                 // The bakery door, then the exit strip at the bottom of the bakery.
-                PointAt(driver, 985, 380);
+                driver.MoveCursorTo(985, 380);
                 driver.Press(Keys.Space);
                 Assert.Equal(driver.Get<Room>("bakery").ID, driver.State.currentRoomNumber);
                 Assert.False(wilson.visible);
-                PointAt(driver, 640, 650);
+                driver.MoveCursorTo(640, 650);
                 driver.Press(Keys.Space);
                 Assert.Equal(meanStreets.ID, driver.State.currentRoomNumber);
                 Assert.True(wilson.visible);
@@ -62,14 +62,14 @@ namespace Game.Tests
         {
             using (var driver = new GameDriver())
             {
-                ToMeanStreets(driver);
+                driver.ToNormalPlay();
                 var textbox = driver.Get<System.Collections.Generic.List<string>>("textboxText");
 
-                PointAt(driver, 300, 600);
+                driver.MoveCursorTo(300, 600);
                 Assert.Equal("look", driver.Get<Cursor>("cursor").cursorTexture);
                 driver.Press(Keys.Space);
                 Assert.Equal(new[] { "That's an F40, it reminds you of money." }, textbox);
-                PointAt(driver, 400, 450);
+                driver.MoveCursorTo(400, 450);
                 driver.Press(Keys.Space);
                 Assert.Empty(textbox);
 
@@ -96,7 +96,7 @@ namespace Game.Tests
                 Assert.Equal(driver.Get<Room>("meanStreets2").ID, driver.State.currentRoomNumber);
                 Assert.Equal(0, driver.State.money);
 
-                PointAt(driver, 470, 600);
+                driver.MoveCursorTo(470, 600);
                 driver.Press(Keys.Space);
                 Assert.Equal(100, driver.State.money);
                 driver.Press(Keys.Space);
@@ -109,10 +109,10 @@ namespace Game.Tests
         {
             using (var driver = new GameDriver())
             {
-                ToMeanStreets(driver);
-                PointAt(driver, 985, 380);
+                driver.ToNormalPlay();
+                driver.MoveCursorTo(985, 380);
                 driver.Press(Keys.Space);
-                PointAt(driver, 560, 300);
+                driver.MoveCursorTo(560, 300);
                 Assert.Equal("talk", driver.Get<Cursor>("cursor").cursorTexture);
                 driver.Press(Keys.Space);
                 Assert.Equal(GameState.State.CutScene, driver.State.currentState);
@@ -145,16 +145,6 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>New Game from the main menu, with the opening scene run to its end.</summary>
-        static void ToMeanStreets(GameDriver driver)
-        {
-            driver.ToMenu();
-            driver.Press(Keys.Space);
-            driver.RunUntil(() => driver.State.currentState != GameState.State.CutScene, 45000, 100);
-            Assert.Equal(GameState.State.NormalGamePlay, driver.State.currentState);
-            Assert.Equal(driver.Get<Room>("meanStreets").ID, driver.State.currentRoomNumber);
-        }
-
         static Character Ego(GameDriver driver)
         {
             return driver.Get<Character[]>("allCharacters")[driver.Get<Character>("ego").characterNum];
@@ -163,25 +153,6 @@ namespace Game.Tests
         static string[] Shown(DialogueOptions chat)
         {
             return chat.options.Where(d => d.visible).Select(d => d.displayText).ToArray();
-        }
-
-        /// <summary>Moves the cursor with the right stick (I J K L) to within a step of the point.</summary>
-        static void PointAt(GameDriver driver, float x, float y)
-        {
-            Cursor cursor = driver.Get<Cursor>("cursor");
-            Steer(driver, () => x - cursor.position.X, Keys.J, Keys.L);
-            Steer(driver, () => y - cursor.position.Y, Keys.I, Keys.K);
-        }
-
-        static void Steer(GameDriver driver, Func<float> distance, Keys less, Keys more)
-        {
-            if (Math.Abs(distance()) <= 13)
-                return;
-            Keys key = distance() < 0 ? less : more;
-            driver.Hold(key);
-            driver.RunUntil(() => Math.Abs(distance()) <= 13, 5000);
-            driver.Release(key);
-            driver.Frames(2);
         }
     }
 }

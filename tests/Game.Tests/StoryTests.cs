@@ -94,7 +94,7 @@ namespace Game.Tests
 
                     // Ben Seib, left of the second street, leaves Adickle's notes in the bakery and at BIFO.
                     ClickAt(driver, 640, 650);
-                    Walk(driver, Keys.Left, "MuggerRoom");
+                    driver.HoldUntil(Keys.Left, () => driver.State.currentRoomNumber == Room(driver, "MuggerRoom"));
                     ClickAt(driver, 600, 300);
                     RunScene(driver);
                     Assert.Equal(Room(driver, "meanStreets"), game.currentRoomNumber);
@@ -118,7 +118,7 @@ namespace Game.Tests
 
                     // Kov makes the spism pie from the plain pie and the weed.
                     ClickAt(driver, 640, 650);
-                    Walk(driver, Keys.Left, "outsideMcDonalds");
+                    driver.HoldUntil(Keys.Left, () => driver.State.currentRoomNumber == Room(driver, "outsideMcDonalds"));
                     ClickAt(driver, 800, 400);
                     Assert.Equal(Room(driver, "insideMcDonalds"), game.currentRoomNumber);
                     HoldItem(driver, "pie");
@@ -131,7 +131,7 @@ namespace Game.Tests
 
                     // The spism pie sold to the baker, $4000.
                     ClickAt(driver, 640, 650);
-                    Walk(driver, Keys.Right, "meanStreets");
+                    driver.HoldUntil(Keys.Right, () => driver.State.currentRoomNumber == Room(driver, "meanStreets"));
                     ClickAt(driver, 960, 380);
                     HoldItem(driver, "weedPie");
                     ClickAt(driver, 560, 300);
@@ -156,7 +156,7 @@ namespace Game.Tests
                     Assert.Equal(Room(driver, "MuggerRoom"), driver.Get<Room>("meanStreets").leftRoom);
 
                     // The police woman, the night club and the bedroom, then the credits.
-                    Walk(driver, Keys.Left, "MuggerRoom");
+                    driver.HoldUntil(Keys.Left, () => driver.State.currentRoomNumber == Room(driver, "MuggerRoom"));
                     ClickAt(driver, 600, 300);
                     RunScene(driver);
                     Choose(driver, "DoDA");
@@ -188,10 +188,7 @@ namespace Game.Tests
         /// </summary>
         static void SellFastFoodAndWalkToTheMugger(GameDriver driver)
         {
-            driver.ToMenu();
-            driver.Press(Keys.Space);
-            RunScene(driver);
-            Assert.Equal(Room(driver, "meanStreets"), driver.State.currentRoomNumber);
+            driver.ToNormalPlay();
             // Buying the fast food at BIFO is the story before this one; it is put in the
             // inventory as LoadKov_Buy puts it there.
             driver.State.currentInventory.Add(new Item("mcdonalds", "mcdonalds", true, "Fast food"));
@@ -208,7 +205,7 @@ namespace Game.Tests
             Assert.DoesNotContain(driver.State.currentInventory, i => i.textureName == "mcdonalds");
 
             ClickAt(driver, 640, 650);
-            Walk(driver, Keys.Right, "MuggerRoom");
+            driver.HoldUntil(Keys.Right, () => driver.State.currentRoomNumber == Room(driver, "MuggerRoom"));
         }
 
         /// <summary>From the back alley to the intercom, which calls the business man down.</summary>
@@ -261,15 +258,6 @@ namespace Game.Tests
             for (int i = 0; i < 8 && !(cursor.selectedInventoryItem && cursor.inventoryTextureName == item); i++)
                 driver.Press(Keys.D);
             Assert.True(cursor.selectedInventoryItem && cursor.inventoryTextureName == item, "not holding " + item);
-        }
-
-        /// <summary>Walks with the left stick until Wilson is in the room.</summary>
-        static void Walk(GameDriver driver, Keys stick, string room)
-        {
-            driver.Hold(stick);
-            driver.RunUntil(() => driver.State.currentRoomNumber == Room(driver, room), 20000);
-            driver.Release(stick);
-            driver.Frames(3);
         }
     }
 }

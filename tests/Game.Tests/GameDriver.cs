@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using GetRichOrDoTA;
 using Microsoft.Xna.Framework;
@@ -30,6 +32,19 @@ namespace Game.Tests
         readonly object platform;
         TimeSpan clock;
 
+        [DllImport("libc")]
+        static extern int setenv(string name, string value, int overwrite);
+
+        /// <summary>
+        /// Mesa's software renderer (llvmpipe) can deadlock joining its drawing threads when a
+        /// game closes its display; the tests close many games, so it draws on the game's thread.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void DrawWithoutRendererThreads()
+        {
+            setenv("LP_NUM_THREADS", "0", 1);
+        }
+
         public GameDriver()
         {
             Game = new Game1();
@@ -51,11 +66,6 @@ namespace Game.Tests
             if (field != null)
                 return (T)field.GetValue(Game);
             return (T)typeof(Game1).GetProperty(name, Any).GetValue(Game);
-        }
-
-        public void Set(string name, object value)
-        {
-            typeof(Game1).GetField(name, Any).SetValue(Game, value);
         }
 
         /// <summary>Calls one of the game's own methods.</summary>

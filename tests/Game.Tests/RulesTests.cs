@@ -50,7 +50,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MoveInvLeftRight_StepOneCellAndStopAtFirstAndLastItem()
+        public void MoveInv_StepsOneCellOrOneRowOfTenAndStopsAtTheEdges()
         {
             var gs = InventoryOf(3);
 
@@ -70,12 +70,8 @@ namespace Game.Tests
             Assert.True(gs.moveInvLeft());
             Assert.Equal(1, gs.inventoryItemPointedTo);
             AssertHighlightOnPointedItem(gs);
-        }
 
-        [Fact]
-        public void MoveInvUpDown_StepOneRowOfTenAndOnlyOntoAnExistingItem()
-        {
-            var gs = InventoryOf(12); // row 0: items 0-9, row 1: items 10-11
+            gs = InventoryOf(12); // row 0: items 0-9, row 1: items 10-11
 
             Assert.False(gs.moveInvUp());
             Assert.Equal(0, gs.inventoryItemPointedTo);

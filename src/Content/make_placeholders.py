@@ -18,6 +18,7 @@ SRC = os.path.dirname(HERE)
 BACKGROUND = (40, 70, 90)    # every picture stretched over the screen
 SPRITE = (240, 200, 120)     # everything drawn at its own size
 WHITE = (255, 255, 255)      # "rect" is the code's white dot, drawn tinted
+CURSOR = (255, 0, 200)       # the cursor icons and the dialogue option pointer, seen on both
 BG_SIZE = (128, 72)
 SQUARE = (32, 32)
 
@@ -57,6 +58,15 @@ SQUARES = """
     wilsonChair sonDiss prelude danCorvel
 """.split()
 
+CURSORS = "look talk grab upArrow arrow".split()
+
+# Items the code builds an Item from: a colour each, so the held item matches its cell.
+ITEMS = {
+    "mcdonalds": (200, 30, 30), "bakerOrder": (240, 130, 20), "weed": (40, 160, 40),
+    "pie": (120, 70, 30), "weedPie": (130, 150, 30), "stare_note": (60, 200, 220),
+    "jerk_note": (40, 60, 220), "bmanNote": (230, 230, 230), "100Dollars": (150, 230, 150),
+}
+
 FONTS = {"SubtitleFont": 20, "myFont": 18, "CenteredFont": 28, "menuFont": 16}
 
 XGS_NAME = "GetRichOrDoTAAudio.xgs"  # the file name LoadContent opens
@@ -69,6 +79,10 @@ def textures():
     tex.update({n: (s, SPRITE) for n, s in SIZED.items()})
     tex.update({n: (SQUARE, SPRITE) for n in SQUARES})
     tex["rect"] = ((4, 4), WHITE)
+    for n in CURSORS:
+        tex[n] = (tex[n][0], CURSOR)
+    for n, rgb in ITEMS.items():
+        tex[n] = (tex[n][0], rgb)
     folded = [n.lower() for n in tex]
     assert len(set(folded)) == len(folded), "names differing only in case"
     return tex

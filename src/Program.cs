@@ -10,13 +10,14 @@ namespace GetRichOrDoTA
         /// </summary>
         static void Main(string[] args)
         {
+            // The game is disposed only after the crash screen has closed: MonoGame deletes a
+            // disposed game's GL context in the next game's run loop, after SDL was shut down.
+            Game1 game = null;
             try
             {
-                using (Game1 game = new Game1())
-                {
-                    game.Components.Add(new Stubs.KeyboardGamePad(game));
-                    game.Run();
-                }
+                game = new Game1();
+                game.Components.Add(new Stubs.KeyboardGamePad(game));
+                game.Run();
             }
             catch (Exception e)
             {
@@ -24,6 +25,11 @@ namespace GetRichOrDoTA
                 {
                     cdg.Run();
                 }
+            }
+            finally
+            {
+                if (game != null)
+                    game.Dispose();
             }
         }
     }

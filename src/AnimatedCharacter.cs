@@ -34,8 +34,8 @@ namespace GetRichOrDoTA
             this.name = name;
 
 
-            this.fireAt = (UInt64)fireAt * 1000;
-            this.removeAt = (UInt64)removeAt * 1000;
+            this.fireAt = (UInt64)(fireAt * 1000);
+            this.removeAt = (UInt64)(removeAt * 1000);
             this.from = from;
             this.to = to;
             this.pos = from;

@@ -26,8 +26,8 @@ namespace GetRichOrDoTA
         public Animation(String name, float fireAt, float removeAt, Vector2 from, Vector2 to, int speed, bool moves, Texture2D sprite)
         {
             this.name = name;
-            this.fireAt = (ulong)fireAt*1000;
-            this.removeAt = (ulong)removeAt*1000;
+            this.fireAt = (ulong)(fireAt*1000);
+            this.removeAt = (ulong)(removeAt*1000);
             this.from = from;
             this.to = to;
             this.pos = from;

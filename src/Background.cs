@@ -22,8 +22,8 @@ namespace GetRichOrDoTA
         public Background(String name, float fireAt, float removeAt, Texture2D backgroundPicture)
         {
             this.name = name;
-            this.fireAt = (ulong)fireAt*1000;
-            this.removeAt = (ulong)removeAt*1000;
+            this.fireAt = (ulong)(fireAt*1000);
+            this.removeAt = (ulong)(removeAt*1000);
             this.type = "Background";
             this.backgroundPicture = backgroundPicture;
         }

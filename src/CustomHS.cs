@@ -25,8 +25,6 @@ namespace GetRichOrDoTA
         [System.Xml.Serialization.XmlIgnore]
         public ClickAction clickAction;
 
-        public string name;
-
         public CustomHS(Rectangle region, bool active, ClickAction clickAction, string name, String cursorTextureName)
         {
             this.region = region;

@@ -291,10 +291,9 @@ namespace GetRichOrDoTA
 				lg.Add ((Cue) new Background("LanCafe", 0, 100, Content.Load<Texture2D>("LanCafe")));
 				lg.Add ((Cue) new Graphic("bman", 0, 100, Content.Load<Texture2D>("pikaFat"), new Vector2(500, 100), Color.White));
 
-				lg.Add((Cue) new Text("text0_1",0,1800, "Don't be a jerk.",Vector2.Zero,Color.Black,"di"));
+				lg.Add((Cue) new Text("text0_1",0,1400, "Don't be a jerk.",Vector2.Zero,Color.Black,"di"));
 				
-				// This line starts at 1400, before the first line ends at 1800, so for that span
-				// both subtitles are in their display windows.
+				// This line starts at 1400, where the first line ends.
 				ls.Add((Cue) new Text("text0_2",1400, 3000, "Just buy some weed.",Vector2.Zero,Color.Black,"di"));
 
 				ls.Add((Cue) new Text("text0_2",3000,5500, "Why would I want to, not be a jerk?",Vector2.Zero,Color.Black,"di"));

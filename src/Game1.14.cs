@@ -75,9 +75,8 @@ namespace GetRichOrDoTA
             cos.Add(new Sound("cop2_hello_a", 0ul, 0ul, true));
             cos.Add(new Text("text0_1", 0ul, 600ul, "Hello.", Vector2.Zero, Color.Black, "di", true));
             all.Add(new Sound("cop2_hello_b", 600ul, 0ul, true));
-            // This subtitle starts at 1400, after its clip at 600, which leaves a gap with no
-            // text.
-            all.Add(new Text("text0_1", 1400ul, 2800ul, "You already said hello.", Vector2.Zero, Color.Black, "di", true));
+            // This subtitle starts with its clip at 600.
+            all.Add(new Text("text0_1", 600ul, 2800ul, "You already said hello.", Vector2.Zero, Color.Black, "di", true));
             all.Add(new Sound("cop2_hello_c", 2800ul, 0ul, true));
             all.Add(new Text("text0_1", 2800ul, 3600ul, "Oh.", Vector2.Zero, Color.Black, "di", true));
             all.Add(new Sound("cop2_hello_d", 3600ul, 0ul, true));

@@ -130,7 +130,10 @@ namespace GetRichOrDoTA
                 {
                     Cue crntCho = currCutScene.currentlyDisplayedObjects[i];
                     if (timer >= crntCho.removeAt)
+                    {
                         currCutScene.currentlyDisplayedObjects.Remove(crntCho);
+                        i--;
+                    }
                 }
                 //Move any animations that need to be moved, otherwise they stay still
                 foreach (Cue crntCho in currCutScene.currentlyDisplayedObjects)

@@ -298,7 +298,7 @@ namespace GetRichOrDoTA
             //Bman2
             bmanChat2.options.Add(new DialogueItem("Protege", bman2_protege.ID, true, 0));
             bmanChat2.options.Add(new DialogueItem("Sweater", bman2_sweater.ID, false, 1));
-            bmanChat2.options.Add(new DialogueItem("Weed", bman2_weed.ID, false, 1));
+            bmanChat2.options.Add(new DialogueItem("Weed", bman2_weed.ID, false, 2));
             bmanChat2.options.Add(new DialogueItem("Exit", bman2_exit.ID, true, 3));
             bmanChat2.setBoundRects();
 

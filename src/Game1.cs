@@ -596,9 +596,9 @@ namespace GetRichOrDoTA
 
             MuggerRoom.textureName = "RedundantStaircase";
             MuggerRoom.isEgoVisible = false;
-            // The mugger's dialogue covers the whole title safe area and reuses Kov's first
-            // dialogue menu rather than muggerChat1.
-            MuggerRoom.hotSpots.Add(new DialogueHS( titleSafeRect , true, "", mugger_hello.ID, kovChat1.ID, "jur"));
+            // The mugger's dialogue covers the whole title safe area and uses his own menu,
+            // muggerChat1.
+            MuggerRoom.hotSpots.Add(new DialogueHS( titleSafeRect , true, "", mugger_hello.ID, muggerChat1.ID, "jur"));
             MuggerRoom.characters.Add(mugger);
             MuggerRoom.songName = "beat1";
 

@@ -205,8 +205,8 @@ namespace GetRichOrDoTA
         }
 
         /// <summary>
-        /// Hit-tests 100x100 boxes at each item's position; returns true with the index set on the
-        /// first hit, false otherwise.
+        /// Hit-tests 100x100 boxes at each item's inventory cell; returns true with the index set on
+        /// the first hit, false otherwise.
         /// </summary>
         public bool mouseClickCheck(Vector2 position)
         {
@@ -215,8 +215,8 @@ namespace GetRichOrDoTA
 
             foreach (Item item in currentInventory)
             {
-                ItemRect.X = (int)item.position.X;
-                ItemRect.Y = (int)item.position.Y;
+                ItemRect.X = (int)item.invPos.X;
+                ItemRect.Y = (int)item.invPos.Y;
 
                 if (ItemRect.Contains((int)position.X, (int)position.Y))
                 {
@@ -230,7 +230,8 @@ namespace GetRichOrDoTA
         }
 
         /// <summary>
-        /// Refuses only at index 0; otherwise shifts the index by one and the highlight by 100 px.
+        /// Refuses only at index 0; otherwise shifts the index by one and the highlight by 100 px,
+        /// from a row's first cell to the last cell of the row above.
         /// </summary>
         public bool moveInvLeft()
         {
@@ -239,6 +240,11 @@ namespace GetRichOrDoTA
             {
                 selectRect.X = selectRect.X - 100;
                 inventoryItemPointedTo = inventoryItemPointedTo - 1;
+                if (inventoryItemPointedTo % 10 == 9)
+                {
+                    selectRect.X = selectRect.X + 1000;
+                    selectRect.Y = selectRect.Y - 100;
+                }
 
                 return true;
             }
@@ -247,7 +253,8 @@ namespace GetRichOrDoTA
         }
 
         /// <summary>
-        /// Stops at the last item, so with an empty inventory it always returns false.
+        /// Stops at the last item, so with an empty inventory it always returns false. From a row's
+        /// tenth cell it goes to the first cell of the next row.
         /// </summary>
         public bool moveInvRight()
         {
@@ -255,6 +262,11 @@ namespace GetRichOrDoTA
             {
                 selectRect.X = selectRect.X + 100;
                 inventoryItemPointedTo = inventoryItemPointedTo + 1;
+                if (inventoryItemPointedTo % 10 == 0)
+                {
+                    selectRect.X = selectRect.X - 1000;
+                    selectRect.Y = selectRect.Y + 100;
+                }
 
                 return true;
             }

@@ -21,9 +21,9 @@ namespace GetRichOrDoTA
         public Graphic(string name, float fireAt, float removeAt,Texture2D sprite, Vector2 location, Color tintColour)
         {
             this.name = name;
-            // Float times are cast to UInt64 and then scaled by 1000 onto the cue timeline.
-            this.fireAt = (UInt64)fireAt * 1000;
-            this.removeAt = (UInt64)removeAt * 1000;
+            // Float times in seconds are scaled by 1000 onto the cue timeline, then cast to UInt64.
+            this.fireAt = (UInt64)(fireAt * 1000);
+            this.removeAt = (UInt64)(removeAt * 1000);
             this.sprite = sprite;
             this.location = location;
             this.tintColour = tintColour;
@@ -32,8 +32,8 @@ namespace GetRichOrDoTA
         public Graphic(string name, float fireAt, float removeAt, Texture2D sprite, AngVector2 location, Color tintColour)
         {
             this.name = name;
-            this.fireAt = (UInt64)fireAt * 1000;
-            this.removeAt = (UInt64)removeAt * 1000;
+            this.fireAt = (UInt64)(fireAt * 1000);
+            this.removeAt = (UInt64)(removeAt * 1000);
             this.sprite = sprite;
             // Only X and Y are copied into a new Vector2, so later changes to the AngVector2 do
             // not move the graphic.

@@ -26,9 +26,9 @@ namespace GetRichOrDoTA
             this.name = name;
 
             
-            // The float is cast to UInt64 first, then multiplied by 1000.
-            this.fireAt = (UInt64)fireAt * 1000;
-            this.removeAt = (UInt64)removeAt * 1000;
+            // The float is multiplied by 1000 first, then cast to UInt64.
+            this.fireAt = (UInt64)(fireAt * 1000);
+            this.removeAt = (UInt64)(removeAt * 1000);
             this.displayText = displayText;
             this.location = location;
             this.textColour = textColour;

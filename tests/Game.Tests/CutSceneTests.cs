@@ -1,5 +1,6 @@
 using System.Linq;
 using GetRichOrDoTA;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -37,6 +38,8 @@ namespace Game.Tests
                     if (driver.State.currentState != GameState.State.CutScene)
                         return true;
                     last = driver.Get<ulong>("timer");
+                    // Cues that expire together all leave in the same frame.
+                    Assert.DoesNotContain(scene.currentlyDisplayedObjects, c => c.removeAt <= last);
                     return false;
                 }, 40000, 50);
                 Assert.InRange(last, 39950UL, 39999UL);
@@ -44,6 +47,20 @@ namespace Game.Tests
                 Room room = driver.Get<Room[]>("allRooms")[driver.State.currentRoomNumber];
                 Assert.Equal("Mean Streets", room.name);
             }
+        }
+
+        [Fact]
+        public void CueTimesGivenInSecondsKeepTheirFraction()
+        {
+            var graphic = new Graphic("g", 1.5f, 2.25f, null, Vector2.Zero, Color.White);
+            Assert.Equal(1500UL, graphic.fireAt);
+            Assert.Equal(2250UL, graphic.removeAt);
+            graphic = new Graphic("g", 1.5f, 2.25f, null, new AngVector2(0, 0), Color.White);
+            Assert.Equal(1500UL, graphic.fireAt);
+            Assert.Equal(2250UL, graphic.removeAt);
+            var text = new Text("t", 1.5f, 2.25f, "line", Vector2.Zero, Color.Black, "di");
+            Assert.Equal(1500UL, text.fireAt);
+            Assert.Equal(2250UL, text.removeAt);
         }
 
         static bool Shows(CutScene scene, string text)

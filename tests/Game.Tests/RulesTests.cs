@@ -90,6 +90,21 @@ namespace Game.Tests
             Assert.False(gs.moveInvDown());
             Assert.Equal(2, gs.inventoryItemPointedTo);
             AssertHighlightOnPointedItem(gs);
+
+            // Right from the tenth item wraps to the first cell of the next row, and left back.
+            while (gs.inventoryItemPointedTo < 9)
+                gs.moveInvRight();
+            Assert.True(gs.moveInvRight());
+            Assert.Equal(10, gs.inventoryItemPointedTo);
+            AssertHighlightOnPointedItem(gs);
+            Assert.True(gs.moveInvLeft());
+            Assert.Equal(9, gs.inventoryItemPointedTo);
+            AssertHighlightOnPointedItem(gs);
+
+            // A click picks the item whose inventory cell it falls in.
+            Assert.True(gs.mouseClickCheck(new Vector2(gs.currentInventory[10].invPos.X + 50, gs.currentInventory[10].invPos.Y + 50)));
+            Assert.Equal(10, gs.inventoryItemPointedTo);
+            Assert.False(gs.mouseClickCheck(new Vector2(50, 50)));
         }
 
         // ---- tutorial ----
@@ -231,6 +246,31 @@ namespace Game.Tests
             wilson.position.X = -500;
             game.crossedMarginTest();
             Assert.Equal(1, gs.currentRoomNumber);
+        }
+
+        // ---- custom hot spots ----
+
+        [Fact]
+        public void AssignToHotSpot_GivesTheNamedCustomHotSpotItsActionAndKeepsTheOthers()
+        {
+            var room = new Room("r", 0);
+            var graffiti = new CustomHS(new Rectangle(0, 0, 10, 10), true, null, "Graffiti", "look");
+            var note = new CustomHS(new Rectangle(20, 0, 10, 10), true, null, "stare_note", "look");
+            room.hotSpots.Add(graffiti);
+            room.hotSpots.Add(note);
+            var game = BareGame();
+            var rooms = new Room[20];
+            rooms[0] = room;
+            Set(game, "allRooms", rooms);
+
+            bool clicked = false;
+            game.assignToHotSpot("stare_note", room, () => clicked = true);
+
+            Assert.Equal(2, room.hotSpots.Count);
+            Assert.Same(graffiti, room.hotSpots[0]);
+            Assert.Same(note, room.hotSpots[1]);
+            note.clickAction();
+            Assert.True(clicked);
         }
 
         // ---- walking zone ----

@@ -22,6 +22,7 @@ namespace Game.Tests
                 SellFastFoodAndWalkToTheMugger(driver);
 
                 ClickAt(driver, 640, 360);
+                Assert.Same(driver.Get<DialogueOptions>("muggerChat1"), driver.State.currentDialogueOptions);
                 driver.RunUntil(() => driver.State.currentState == GameState.State.DemoOver, 5000);
                 Assert.Equal(Room(driver, "MuggerRoom"), driver.State.currentRoomNumber);
                 Assert.Equal(10, driver.State.money);

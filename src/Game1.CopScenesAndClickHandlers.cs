@@ -205,7 +205,7 @@ namespace GetRichOrDoTA
             c.hasMusic = true;
             // These use the millisecond overloads, so 17400 means 17.4 s, when the arrest speech
             // ends.
-            cos.Add(new Graphic("police_chick_bar", 0, (ulong)17400, Content.Load<Texture2D>("police_chick_home"), Vector2.Zero, Color.White,true));
+            cos.Add(new Graphic("police_chick_bar", 0, 17400, Content.Load<Texture2D>("police_chick_home"), Vector2.Zero, Color.White,true));
             cos.Add(new Background("nightclub", 0ul, 17400ul, Content.Load<Texture2D>("bedroom"), true));
 
 

@@ -374,22 +374,22 @@ namespace GetRichOrDoTA
             InstantiateDialogueAndCutScenes();
             
             //Need to initialize hotspots
-            Rectangle spismPieHS_rect = new Rectangle((int)baker.position.X, (int)baker.position.Y, ((int)(280 * 1)), ((int)(492 * 1)));
-            Rectangle f40DT_hs_rect = new Rectangle((int)F40.position.X, (int)F40.position.Y, (int)(529 * 1), (int)(129 * 1));
+            Rectangle spismPieHS_rect = new Rectangle((int)baker.position.X, (int)baker.position.Y, 280, 492);
+            Rectangle f40DT_hs_rect = new Rectangle((int)F40.position.X, (int)F40.position.Y, 529, 129);
 
-            Rectangle kov_rect = new Rectangle((int)kov.position.X, (int)kov.position.Y, (int)(478), (int)(438));
+            Rectangle kov_rect = new Rectangle((int)kov.position.X, (int)kov.position.Y, 478, 438);
 
-            Rectangle pikaFatRect = new Rectangle((int)pikaFat.position.X, (int)pikaFat.position.Y, ((int)(280*1)), ((int)(492*1)));
+            Rectangle pikaFatRect = new Rectangle((int)pikaFat.position.X, (int)pikaFat.position.Y, 280, 492);
 
             Rectangle pikaFatItemRect = new Rectangle((int)pikaFat.position.X, (int)pikaFat.position.Y, 478, 438);
 
-            Rectangle bakerRect = new Rectangle((int)baker.position.X, (int)baker.position.Y, ((int)(280 * 1)), ((int)(492 * 1)));
+            Rectangle bakerRect = new Rectangle((int)baker.position.X, (int)baker.position.Y, 280, 492);
 
             // Tones' area is three times 150 by 250, so 450 by 750, which runs below the 720 pixel
             // back buffer from y = 100.
-            Rectangle tones_rect = new Rectangle((int)tones.position.X, (int)tones.position.Y, ((int)(150*3)),((int)(250*3)));
+            Rectangle tones_rect = new Rectangle((int)tones.position.X, (int)tones.position.Y, 150 * 3, 250 * 3);
 
-            Rectangle hobo_rect = new Rectangle((int)hobo.position.X, (int)hobo.position.Y, ((int)(98*2)), 245);
+            Rectangle hobo_rect = new Rectangle((int)hobo.position.X, (int)hobo.position.Y, 98 * 2, 245);
 
             // The half scale truncates through the int cast: 272 * .5 = 136 and 534 * .5 = 267.
             Rectangle adickle_rect = new Rectangle((int)adickle.position.X, (int)adickle.position.Y, ((int)(272*.5)), ((int)(534*.5)));
@@ -517,7 +517,7 @@ namespace GetRichOrDoTA
             // The margins mark where the left and right transition boxes begin: 50 pixels in from
             // the left edge and at x 1230, which is 50 short of the 1280 wide screen.
             meanStreets.leftXMargin = 50; //Offset for 'left' transition box
-            meanStreets.rightXMargin = (int)(1230 * 1);
+            meanStreets.rightXMargin = 1230;
             // Ego can only walk inside these rectangles; here that is the bottom strip from y 520
             // down to the 720 pixel edge.
             meanStreets.walkingZone.Add(new Rectangle(0, 520, 1280, 200));
@@ -540,7 +540,7 @@ namespace GetRichOrDoTA
             meanStreets2.songName = "beat1";
 
             outsideMcDonalds.rightRoom = meanStreets.ID;
-            outsideMcDonalds.rightXMargin = (int)(1230 * 1);
+            outsideMcDonalds.rightXMargin = 1230;
             outsideMcDonalds.hotSpots.Add(new RoomChangeHS(new Rectangle(708, 286, 234, 237), true, insideMcDonalds.ID, "jur"));
             outsideMcDonalds.textureName = "McDonaldsStreet";
             outsideMcDonalds.walkingZone.Add(new Rectangle(0, 580, 1280, 140));
@@ -566,7 +566,7 @@ namespace GetRichOrDoTA
             bakery.gameobjects.Add(bakerTable);
             bakery.hotSpots.Add(bakerHS1);            
             bakery.textureName = "bakery";
-            bakery.hotSpots.Add(new ItemHS(new Rectangle((int)baker.position.X, (int)baker.position.Y, ((int)(280 * 1)), ((int)(492 * 1))), true, new Item("mcdonalds", "mcdonalds", true, "fast food"), baker_sell_hello.ID, "jur"));
+            bakery.hotSpots.Add(new ItemHS(new Rectangle((int)baker.position.X, (int)baker.position.Y, 280, 492), true, new Item("mcdonalds", "mcdonalds", true, "fast food"), baker_sell_hello.ID, "jur"));
             bakery.hotSpots.Add(bakerSpismPieHS);
             bakery.songName = "beat3";
          

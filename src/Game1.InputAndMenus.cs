@@ -70,7 +70,7 @@ namespace GetRichOrDoTA
             stuffToDraw.Sort();
 
             //erase all previous textures
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < textureArray.Length; i++)
                 textureArray[i] = null;
 
              

@@ -9,14 +9,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
-
-using cue = GetRichOrDoTA.Cue;
-using Microsoft.Xna.Framework.Input;
-
 namespace GetRichOrDoTA
 {
 	public partial class Game1 : Microsoft.Xna.Framework.Game

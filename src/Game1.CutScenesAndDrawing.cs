@@ -260,7 +260,6 @@ namespace GetRichOrDoTA
                             }
                             break;
                         case "item":
-                            Item item = (Item)texture;
                             break;
                         case "gameobject":
                             //Draw an object
@@ -452,11 +451,6 @@ namespace GetRichOrDoTA
             spriteBatch.Draw(Content.Load<Texture2D>("bubble_top"), pos, Color.White);
             foreach (DialogueItem i in opts.options)
             {
-                Color textColor;
-                if (i.clickCount == 0)
-                    textColor = Color.Black;
-                else
-                    textColor = Color.Gray;
                 if (i.visible)
                 {
                     DrawDialogueBox(i.boundRect, i.displayText, i.highlighted, i.clickCount == 0);

@@ -449,11 +449,6 @@ namespace GetRichOrDoTA
 
         public void HandleDialogInput(GameTime gameTime)
         {
-            Room room = allRooms[gameState.currentRoomNumber];
-            // The narrator lookup uses the NamedStick predicate and leaves null when no character
-            // matches.
-            Character narrator = room.characters.Find(NamedStick);
-  
             cursor.cursorTexture = "talk";
 
             gamePadState = GamePad.GetState(controllingPlayer);
@@ -512,14 +507,11 @@ namespace GetRichOrDoTA
                 // highlighted.
                 bool falseIsSet = false;
                 int i = 0, visibleCounter=0;
-                Vector2 t = new Vector2();
                 foreach (DialogueItem d in gameState.currentDialogueOptions.options)
                 {
                     if (d.highlighted == true)
                     {
                         falseIsSet = true;
-                        t.X = d.boundRect.X;
-                        t.Y = d.boundRect.Y;
                         break;
                     }
                     i++;
@@ -560,15 +552,12 @@ namespace GetRichOrDoTA
             {
                 bool falseIsSet = false;
                 int i = 0, visibleCounter = 0, lastIndex = gameState.currentDialogueOptions.options.Count - 1;
-                Vector2 t = new Vector2();
                 foreach (DialogueItem d in gameState.currentDialogueOptions.options)
                 {
                     if (d.highlighted == true)
                     {
 
                         falseIsSet = true;
-                        t.X = d.boundRect.X;
-                        t.Y = d.boundRect.Y;
                         break;
                     }
                     i++;
@@ -683,9 +672,8 @@ namespace GetRichOrDoTA
 
                     if (thisItem != null)
                     {
-                        string invTex = thisItem.textureName;
                         gameState.currentState = GameState.State.NormalGamePlay;
-                        cursor.inventoryTextureName = invTex; 
+                        cursor.inventoryTextureName = thisItem.textureName;
                         cursor.selectedInventoryItem = true;
                     }
 

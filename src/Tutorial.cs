@@ -104,8 +104,7 @@ namespace GetRichOrDoTA
             {
                 if (tips[i].progress == thingAchieved)
                 {
-                    Advice temp = tips[i];
-                    tips.Remove(temp);
+                    tips.Remove(tips[i]);
                     break;
                 }
                 i++;

@@ -33,7 +33,7 @@ namespace GetRichOrDoTA
 
 				// Running start time for the later cues; each block adds its own length so the
 				// next block starts where the last one ended.
-				ulong framesSoFar = 0;
+				ulong time = 0;
 				//these are the graphical things that will be in the cut-scene
 
 				lg.Add (new Background("bmanRoom", 0, 100, Content.Load<Texture2D>("bmanRoom")));
@@ -52,18 +52,18 @@ namespace GetRichOrDoTA
 				
 				// With 5800 added, the narration and its first subtitle start at 5800, the second
 				// subtitle runs 8600 to 10800, and the scene ends at 10800.
-				framesSoFar += 5800;
-				ls.Add(new Sound("Narr_BusnChat4-2", framesSoFar,0));
+				time += 5800;
+				ls.Add(new Sound("Narr_BusnChat4-2", time,0));
 				
-				ls.Add(new Text("text0_2",framesSoFar,framesSoFar+2800, "There's something familiar about this dog.",Vector2.Zero,Color.Black,"di"));
-				ls.Add(new Text("text0_2",framesSoFar+2800,framesSoFar+5000, "Very business like.",Vector2.Zero,Color.Black,"di"));
+				ls.Add(new Text("text0_2",time,time+2800, "There's something familiar about this dog.",Vector2.Zero,Color.Black,"di"));
+				ls.Add(new Text("text0_2",time+2800,time+5000, "Very business like.",Vector2.Zero,Color.Black,"di"));
 				// Moves the running time to the end of the narration block so the end cue lands
 				// right after the last subtitle.
-				framesSoFar += 5000;
+				time += 5000;
 
 				// Placed last, at the running time, so it falls after every subtitle and sound
 				// above.
-				ls.Add(new EndCue("DIE",framesSoFar,5));
+				ls.Add(new EndCue("DIE",time,5));
 			}
 			public void LoadGeek_Hello()
 			{

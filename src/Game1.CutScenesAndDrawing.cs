@@ -23,10 +23,10 @@ namespace GetRichOrDoTA
 
             CutScene currCutScene = gameState.currentCutScene;
             bool changedFromCutScene = false;
-            POT = totalRealTimeElapsed(gameTime);
+            currentTime = totalRealTimeElapsed(gameTime);
             //Initial run update, don't do anything with timer
-            if (prevPOT != 0)
-                timer += POT - prevPOT;
+            if (prevTime != 0)
+                timer += currentTime - prevTime;
             //Mouse or gamepad input skips the scene, unless it has music
             if ((mouseState.LeftButton == ButtonState.Pressed && prevMouseState.LeftButton == ButtonState.Released
                 || gamePadState.Buttons.A == ButtonState.Pressed && prevGamePadState.Buttons.A == ButtonState.Released)
@@ -61,33 +61,33 @@ namespace GetRichOrDoTA
                     LoadCurrentRoomTextures();
                     changedFromCutScene = true;
                     gameTimeFrom = totalRealTimeElapsed(gameTime);
-                    this.POT = prevPOT = this.timer = 0;
+                    this.currentTime = prevTime = this.timer = 0;
                 }
 
             }
                 for (int i = 0; i < currCutScene.allSceneObjects.Count; i++)
                 {
-                    Cue currCho = currCutScene.allSceneObjects[i];
-                    if (timer >= currCho.fireAt)
+                    Cue currCue = currCutScene.allSceneObjects[i];
+                    if (timer >= currCue.fireAt)
                     {
-                        if (currCho.type == "Text")
+                        if (currCue.type == "Text")
                         {
-                            if (timer < currCho.removeAt)
+                            if (timer < currCue.removeAt)
                             {
-                                currCutScene.currentlyDisplayedObjects.Add(currCho);
-                                currCutScene.allSceneObjects.Remove(currCho);
+                                currCutScene.currentlyDisplayedObjects.Add(currCue);
+                                currCutScene.allSceneObjects.Remove(currCue);
                                 i--;
                             }
                         }
                         else
                         {
-                            currCutScene.currentlyDisplayedObjects.Add(currCho);
-                            currCutScene.allSceneObjects.Remove(currCho);
+                            currCutScene.currentlyDisplayedObjects.Add(currCue);
+                            currCutScene.allSceneObjects.Remove(currCue);
                             i--;
                         }
-                        if (currCho.type == "End")
+                        if (currCue.type == "End")
                         {
-                            this.POT = prevPOT = this.timer = 0;
+                            this.currentTime = prevTime = this.timer = 0;
                             if (currCutScene.rejoinState == GameState.State.Dialogue)
                             {
                                 cursor.position.X = 1044;
@@ -128,25 +128,25 @@ namespace GetRichOrDoTA
                 //Delete any cues that are past their time (currently used for animation objects only)
                 for (int i = 0; i < currCutScene.currentlyDisplayedObjects.Count; i++)
                 {
-                    Cue crntCho = currCutScene.currentlyDisplayedObjects[i];
-                    if (timer >= crntCho.removeAt)
+                    Cue crntCue = currCutScene.currentlyDisplayedObjects[i];
+                    if (timer >= crntCue.removeAt)
                     {
-                        currCutScene.currentlyDisplayedObjects.Remove(crntCho);
+                        currCutScene.currentlyDisplayedObjects.Remove(crntCue);
                         i--;
                     }
                 }
                 //Move any animations that need to be moved, otherwise they stay still
-                foreach (Cue crntCho in currCutScene.currentlyDisplayedObjects)
+                foreach (Cue crntCue in currCutScene.currentlyDisplayedObjects)
                 {
-                    if (crntCho.type == "Animation")
+                    if (crntCue.type == "Animation")
                     {
-                        Animation crntMov = (Animation)crntCho;
+                        Animation crntMov = (Animation)crntCue;
                         if (crntMov.moves)
                             crntMov.move(timer);
                     }
-                    if(crntCho.type == "Animated Character")
+                    if(crntCue.type == "Animated Character")
                     {
-                        AnimatedCharacter crntMov = (AnimatedCharacter)crntCho;
+                        AnimatedCharacter crntMov = (AnimatedCharacter)crntCue;
                         if (crntMov.moves)
                             crntMov.move(timer);
                     }
@@ -156,7 +156,7 @@ namespace GetRichOrDoTA
                     currCutScene.allSceneObjects.Clear();
                     currCutScene.currentlyDisplayedObjects.Clear();
                 }
-                prevPOT = POT;
+                prevTime = currentTime;
                 prevGamePadState = gamePadState;
                 prevMouseState = mouseState;
                 audioEngine.Update();
@@ -586,7 +586,7 @@ namespace GetRichOrDoTA
 
             return lines;
         }
-        private static bool NamedStick(Character c)
+        private static bool IsEgo(Character c)
         {
             if (c.name == "wilsonWalking")
                 return true;

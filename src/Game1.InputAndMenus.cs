@@ -505,13 +505,13 @@ namespace GetRichOrDoTA
             {
                 // i ends as the index of the highlighted option, or as the list count when none is
                 // highlighted.
-                bool falseIsSet = false;
+                bool highlightFound = false;
                 int i = 0, visibleCounter=0;
                 foreach (DialogueItem d in gameState.currentDialogueOptions.options)
                 {
                     if (d.highlighted == true)
                     {
-                        falseIsSet = true;
+                        highlightFound = true;
                         break;
                     }
                     i++;
@@ -533,7 +533,7 @@ namespace GetRichOrDoTA
                 {
                     // Moves down one 68-pixel row unless the last option is highlighted or nothing
                     // is; in those cases it wraps to the first option.
-                    if (falseIsSet == true && i < gameState.currentDialogueOptions.options.Count - 1)
+                    if (highlightFound == true && i < gameState.currentDialogueOptions.options.Count - 1)
                     {
                         cursor.position.Y += 68;
                         cursor.position.X = 522 * 2;
@@ -550,14 +550,14 @@ namespace GetRichOrDoTA
             if ((gamePadState.DPad.Up == ButtonState.Pressed && prevGamePadState.DPad.Up == ButtonState.Released)
                 || (gamePadState.ThumbSticks.Left.Y > 0f && prevGamePadState.ThumbSticks.Left.Y == 0f))
             {
-                bool falseIsSet = false;
+                bool highlightFound = false;
                 int i = 0, visibleCounter = 0, lastIndex = gameState.currentDialogueOptions.options.Count - 1;
                 foreach (DialogueItem d in gameState.currentDialogueOptions.options)
                 {
                     if (d.highlighted == true)
                     {
 
-                        falseIsSet = true;
+                        highlightFound = true;
                         break;
                     }
                     i++;
@@ -577,7 +577,7 @@ namespace GetRichOrDoTA
                 {
                     // Moves up one row unless the first option is highlighted or nothing is; in
                     // those cases it wraps to the last option.
-                    if (falseIsSet == true && i != 0)
+                    if (highlightFound == true && i != 0)
                     {
                         cursor.position.X = 522 * 2;
                         cursor.position.Y -= 68;

@@ -113,47 +113,47 @@ namespace GetRichOrDoTA
             // From here on, start times are built by adding each line's length to a running total.
             // With the steps below it goes 33700, 36200, 43200, 46000, 51500, 53600, 59800, 64800
             // and 69000. To insert a line, change one step, and every later cue shifts with it.
-            ulong time33700 = 33700;
+            ulong time = 33700;
 
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_b", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 2500, "Hey! How am I supposed to make money then?", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 2500;
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_c", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 1200, "Not my problem.", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_b", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 2500, "Hey! How am I supposed to make money then?", Vector2.Zero, Color.Black, "di", true));
+            time += 2500;
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_c", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 1200, "Not my problem.", Vector2.Zero, Color.Black, "di", true));
             // Subtitles inside one clip are offset from the clip start and are not added to the
             // total. Only the following "+=" moves the total on to the next clip.
-            allSceneObjects.Add(new Text("text0_1", time33700 + 1200, time33700 + 3300, "Everyone's calling you Adickle 2.0.", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 3300, time33700 + 7000, "Surely Adickle 2.0 can figure something out.", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 7000;
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_d", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 1400, "Well,", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 1400, time33700 + 2800, "what's up with that napkin?", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 2800;
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_e", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 2200, "I'm trying to be less frivolous, you see,", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 2200, time33700 + 5500, "so I'm using $100 notes to wipe my nose.", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 5500;
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_f", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 2100, "I don't think that's being less frivolous.", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 2100;
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_g", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 1900, "Listen Adickle 2.0,", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 1900, time33700 + 3200, "back in the days of easy money,", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 3200, time33700 + 6200, "I used to get a nose transplant everytime I had a runny nose.", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 6200;
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_h", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 700, "Anyway...", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 700, time33700 + 5000, "[Baller Coughs]", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 5000;
-            allSceneObjects.Add(new Sound("Adickle_NoFastFood_i", time33700, 0, true));
-            allSceneObjects.Add(new Text("text0_1", time33700, time33700 + 1100, "I've got to go,", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 1100, time33700 + 2300, "money to earn,", Vector2.Zero, Color.Black, "di", true));
-            allSceneObjects.Add(new Text("text0_1", time33700 + 2300, time33700 + 4200, "I'll see you around, Adickle 2.0", Vector2.Zero, Color.Black, "di", true));
-            time33700 += 4200;
+            allSceneObjects.Add(new Text("text0_1", time + 1200, time + 3300, "Everyone's calling you Adickle 2.0.", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 3300, time + 7000, "Surely Adickle 2.0 can figure something out.", Vector2.Zero, Color.Black, "di", true));
+            time += 7000;
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_d", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 1400, "Well,", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 1400, time + 2800, "what's up with that napkin?", Vector2.Zero, Color.Black, "di", true));
+            time += 2800;
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_e", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 2200, "I'm trying to be less frivolous, you see,", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 2200, time + 5500, "so I'm using $100 notes to wipe my nose.", Vector2.Zero, Color.Black, "di", true));
+            time += 5500;
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_f", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 2100, "I don't think that's being less frivolous.", Vector2.Zero, Color.Black, "di", true));
+            time += 2100;
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_g", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 1900, "Listen Adickle 2.0,", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 1900, time + 3200, "back in the days of easy money,", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 3200, time + 6200, "I used to get a nose transplant everytime I had a runny nose.", Vector2.Zero, Color.Black, "di", true));
+            time += 6200;
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_h", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 700, "Anyway...", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 700, time + 5000, "[Baller Coughs]", Vector2.Zero, Color.Black, "di", true));
+            time += 5000;
+            allSceneObjects.Add(new Sound("Adickle_NoFastFood_i", time, 0, true));
+            allSceneObjects.Add(new Text("text0_1", time, time + 1100, "I've got to go,", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 1100, time + 2300, "money to earn,", Vector2.Zero, Color.Black, "di", true));
+            allSceneObjects.Add(new Text("text0_1", time + 2300, time + 4200, "I'll see you around, Adickle 2.0", Vector2.Zero, Color.Black, "di", true));
+            time += 4200;
 
             // The scene ends at the final total, 69000. The stairwell background and the Adickle
             // graphic are given an end of 77500, which is past that point.
-            allSceneObjects.Add(new EndCue("DIE", time33700, 0, true));
+            allSceneObjects.Add(new EndCue("DIE", time, 0, true));
 
             // After the mugging the hero is moved to x = 500 and all money is cleared. The $100
             // item and its hotspot are then put back on the street so the money can be found
@@ -228,7 +228,7 @@ namespace GetRichOrDoTA
 
          thisScene.rejoinState = GameState.State.Dialogue;
          thisScene.rejoinRoom = insideMcDonalds;
-         ulong customCounterForStuff = 0;
+         ulong time = 0;
 
          if (gameState.tutorial.tutorialMode) gameState.tutorial.updateProgress(Progress.talkKov);
 
@@ -277,23 +277,23 @@ namespace GetRichOrDoTA
 
                // The running counter starts at 0 and is set here to 13600, the end of the clerk's
                // last line. The narration lines below are offset from it.
-               customCounterForStuff += 13600;
-               allSceneObjects.Add(new Sound("Narr_KovBuy", customCounterForStuff, 0, true));
+               time += 13600;
+               allSceneObjects.Add(new Sound("Narr_KovBuy", time, 0, true));
 
-               allSceneObjects.Add(new Text("text0_2", customCounterForStuff, customCounterForStuff + 3200, "$10! That's all the money you have in the world!", Vector2.Zero, Color.Black, "di", true));
+               allSceneObjects.Add(new Text("text0_2", time, time + 3200, "$10! That's all the money you have in the world!", Vector2.Zero, Color.Black, "di", true));
 
-               allSceneObjects.Add(new Text("text0_2", customCounterForStuff + 3200, customCounterForStuff + 5300, "You nervously take it out of your wallet.", Vector2.Zero, Color.Black, "di", true));
+               allSceneObjects.Add(new Text("text0_2", time + 3200, time + 5300, "You nervously take it out of your wallet.", Vector2.Zero, Color.Black, "di", true));
 
-               allSceneObjects.Add(new Text("text0_2", customCounterForStuff + 5300, customCounterForStuff + 7200, "Now you have no money.", Vector2.Zero, Color.Black, "di", true));
+               allSceneObjects.Add(new Text("text0_2", time + 5300, time + 7200, "Now you have no money.", Vector2.Zero, Color.Black, "di", true));
 
-               allSceneObjects.Add(new Text("text0_2", customCounterForStuff + 7200, customCounterForStuff + 9000, "What would the baller think!", Vector2.Zero, Color.Black, "di", true));
+               allSceneObjects.Add(new Text("text0_2", time + 7200, time + 9000, "What would the baller think!", Vector2.Zero, Color.Black, "di", true));
 
 
                // The counter becomes 13600 + 9000 = 22600. The inventory notice runs from 22600 to
                // 23900.
-               customCounterForStuff += 9000;
-               allSceneObjects.Add(new Sound("yeah", customCounterForStuff, 0, true));
-               allSceneObjects.Add(new Text("text_02", customCounterForStuff, customCounterForStuff + 1300, "Fast food added to inventory", Vector2.Zero, Color.Black, "di", true));
+               time += 9000;
+               allSceneObjects.Add(new Sound("yeah", time, 0, true));
+               allSceneObjects.Add(new Text("text_02", time, time + 1300, "Fast food added to inventory", Vector2.Zero, Color.Black, "di", true));
 
                // The item, the new dialogue option and the payment are all applied at load time,
                // before the player sees the purchase.

@@ -21,7 +21,7 @@ namespace GetRichOrDoTA
         public void crossedMarginTest()
         {
             Room oldRoom = allRooms[gameState.currentRoomNumber];
-            Character Dude = oldRoom.characters.Find(NamedStick);
+            Character Dude = oldRoom.characters.Find(IsEgo);
             Room newRoom = null;
 
             // Each side is an exit only when its margin is non-zero, so zero turns that edge off.

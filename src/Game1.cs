@@ -113,7 +113,7 @@ namespace GetRichOrDoTA
         ulong gameTimeFrom = 0;
         ulong timer = 0;
         ulong additionTime = 0;
-        ulong POT = 0,prevPOT = 0;
+        ulong currentTime = 0,prevTime = 0;
 
         bool GameSaveRequested = false; //save game triggered by load/save button or selecting "load" from start menu
         bool playerChosen = false; //when you click on a save in load menu

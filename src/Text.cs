@@ -48,11 +48,11 @@ namespace GetRichOrDoTA
             : this(name, fireAt, removeAt, displayText, location, textColour, textBoxType, true) { }
 
         /// <summary>
-        /// The bool banana only separates this overload; its times are already on the cue timeline
+        /// The bool only separates this overload; its times are already on the cue timeline
         /// and stay unchanged.
         /// </summary>
         public Text(string name, UInt64 fireAt, UInt64 removeAt,
-           string displayText, Vector2 location, Color textColour, string textBoxType, bool banana)
+           string displayText, Vector2 location, Color textColour, string textBoxType, bool IsUInt64)
         {
             this.name = name;
 

@@ -30,7 +30,7 @@ namespace GetRichOrDoTA
         public void LoadBaker_Order()
         {
             CutScene cs = allCutScenes[baker_order.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             //Game Related Shit
@@ -43,13 +43,13 @@ namespace GetRichOrDoTA
             if (!gameState.currentInventory.Contains(bakerOrder))
             gameState.currentInventory.Add(bakerOrder);
 
-            cCS.Add(new Background("bakery", 0, 25, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 25, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("k", 0, 25, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Background("bakery", 0, 25, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 25, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("k", 0, 25, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
             #region Words/Sound
             // The first line shows at once because it goes straight into the displayed list. Later
             // lines are queued in allSceneObjects and start at their own times.
-            cCS.Add(new Text("text0_1", 0, 2400, "What would you order at a fast food restaurant?", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Text("text0_1", 0, 2400, "What would you order at a fast food restaurant?", Vector2.Zero, Color.Black, "di"));
             // Each voice clip starts when its matching subtitle block starts. For example, clip
             // "b" starts at 2400, which is where "text0_1" ends and the reply begins.
             cues.Add(new Sound("Baker_Order_a", 0, 0));
@@ -70,18 +70,18 @@ namespace GetRichOrDoTA
         public void LoadBaker_FastFood()
         {
             CutScene cs = allCutScenes[baker_fastFood.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             //Game Related Shit
             cs.rejoinState = GameState.State.Dialogue;
             cs.rejoinRoom = bakery;
 
-            cCS.Add(new Background("bakery", 0, 11, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 11, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("k", 0, 11, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Background("bakery", 0, 11, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 11, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("k", 0, 11, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
             #region Words/Sound
-            cCS.Add(new Text("text0_1", 0, 2300, "What's so good about Fast Food?", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Text("text0_1", 0, 2300, "What's so good about Fast Food?", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_Delivery_a", 0, 0));
             cues.Add(new Sound("Baker_Delivery_b", 2300, 0));
             cues.Add(new Text("text0_2", 2300, 3700, "It beats this shit!", Vector2.Zero, Color.Black, "di"));
@@ -95,18 +95,18 @@ namespace GetRichOrDoTA
         public void LoadBaker_Bakery()
         {
             CutScene cs = allCutScenes[baker_bakery.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             //Game Related Shit
             cs.rejoinState = GameState.State.Dialogue;
             cs.rejoinRoom = bakery;
 
-            cCS.Add(new Background("bakery", 0, 14, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 14, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("k", 0, 14, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Background("bakery", 0, 14, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 14, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("k", 0, 14, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
             #region Words/Sound
-            cCS.Add(new Text("text0_1", 0, 3100, "You're in a bakery. Why not eat something here?", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Text("text0_1", 0, 3100, "You're in a bakery. Why not eat something here?", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_FastFood_a", 0, 0));
             cues.Add(new Sound("Baker_FastFood_b", 3100, 0));
             // Clip "c" starts at 7000, which is the start of the quoted line, not the start of any
@@ -125,7 +125,7 @@ namespace GetRichOrDoTA
         public void LoadBaker_Exit()
         {
             CutScene cs = allCutScenes[baker_exit.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             //Game Related Shit
@@ -134,13 +134,13 @@ namespace GetRichOrDoTA
 
             //Remove Paper If Alredy Taken!
             if (bakery.items.Contains(stare_note))
-                cCS.Add(new Graphic("dick", 0, 100, Content.Load<Texture2D>(stare_note.textureName), stare_note.position, Color.White));
+                displayed.Add(new Graphic("dick", 0, 100, Content.Load<Texture2D>(stare_note.textureName), stare_note.position, Color.White));
 
-            cCS.Add(new Background("bakery", 0, 3, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 3, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("k", 0, 3, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Background("bakery", 0, 3, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 3, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("k", 0, 3, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
             #region Words/Sound
-            cCS.Add(new Text("text0_1", 0, 800, "See ya!", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Text("text0_1", 0, 800, "See ya!", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_Bye_a", 0, 0));
             cues.Add(new Sound("Baker_Bye_b", 800, 0));
             cues.Add(new Text("text0_2", 800, 2500, "Get the hell out of here you doofus.", Vector2.Zero, Color.Black, "di"));
@@ -153,7 +153,7 @@ namespace GetRichOrDoTA
         {
             
             CutScene cs = allCutScenes[baker_sell_hello.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             
@@ -178,10 +178,10 @@ namespace GetRichOrDoTA
             // cannot start again. RemoveDI is given a new DialogueItem, so it relies on matching
             // the existing entry by value.
             RemoveDI(bakerChat1, new DialogueItem("Sell", baker_sell_hello.ID, true, 5)); //Remove DI from CHat1
-            cCS.Add(new Background("bakery", 0, 15, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 15, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("table", 0, 15, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
-            cCS.Add(new Text("text0_1", 0, 500, "Hi Baker,", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Background("bakery", 0, 15, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 15, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("table", 0, 15, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Text("text0_1", 0, 500, "Hi Baker,", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_SellHello_a", 0, 0));
             cues.Add(new Sound("Baker_SellHello_b", 1800, 0));
             cues.Add(new Sound("Baker_SellHello_c", 4600, 0));
@@ -200,7 +200,7 @@ namespace GetRichOrDoTA
         {
             
             CutScene cs = allCutScenes[baker_sell5.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             
@@ -209,10 +209,10 @@ namespace GetRichOrDoTA
             cs.rejoinRoom = bakery;
 
             #region Words/Sound
-            cCS.Add(new Background("bakery", 0, 20, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 20, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("k", 0, 20, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
-            cCS.Add(new Text("text0_1", 0, 1100, "$5.", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Background("bakery", 0, 20, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 20, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("k", 0, 20, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Text("text0_1", 0, 1100, "$5.", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_Sell5_a", 0, 0));
             cues.Add(new Sound("Baker_Sell5_b", 1100, 0));
             cues.Add(new Sound("Baker_Sell5_c", 3800, 0));
@@ -246,7 +246,7 @@ namespace GetRichOrDoTA
         public void LoadBaker_Sell10()
         {
             CutScene cs = allCutScenes[baker_sell10.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             
@@ -255,10 +255,10 @@ namespace GetRichOrDoTA
             cs.rejoinRoom = bakery;
 
             #region Words/Sound
-            cCS.Add(new Background("bakery", 0, 20, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 20, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("table", 0, 20, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
-            cCS.Add(new Text("text0_1", 0, 1000, "$10.", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Background("bakery", 0, 20, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 20, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("table", 0, 20, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Text("text0_1", 0, 1000, "$10.", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_Sell10_a", 0, 0));
             cues.Add(new Sound("Baker_Sell10_b", 1000, 0));
             cues.Add(new Text("text0_2", 1000, 1600, "Fair enough.", Vector2.Zero, Color.Black, "di"));
@@ -289,7 +289,7 @@ namespace GetRichOrDoTA
         {
             
             CutScene cs = allCutScenes[baker_sell20.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             
@@ -301,10 +301,10 @@ namespace GetRichOrDoTA
             // with offsets from its own start.
             ulong time = 0;
             #region Words/Sounds
-            cCS.Add(new Background("bakery", 0, 100, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 100, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("table", 0, 100, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
-            cCS.Add(new Text("text0_1", 0, 1300, "$20", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Background("bakery", 0, 100, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 100, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("table", 0, 100, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Text("text0_1", 0, 1300, "$20", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_Sell20_a", 0, 0));
             cues.Add(new Sound("Baker_Sell20_b", 1300, 0));
             cues.Add(new Sound("Baker_Sell20_c", 4800, 0));
@@ -355,7 +355,7 @@ namespace GetRichOrDoTA
         {
             
             CutScene cs = allCutScenes[baker_sell50.ID];
-            List<Cue> cCS = cs.currentlyDisplayedObjects;
+            List<Cue> displayed = cs.currentlyDisplayedObjects;
             List<Cue> cues = cs.allSceneObjects;
 
             
@@ -364,10 +364,10 @@ namespace GetRichOrDoTA
             cs.rejoinRoom = bakery;
 
             #region Words/Sounds
-            cCS.Add(new Background("bakery", 0, 100, Content.Load<Texture2D>("bakery")));
-            cCS.Add(new Graphic("baker", 0, 100, Content.Load<Texture2D>("baker"), baker.position, Color.White));
-            cCS.Add(new Graphic("table", 0, 100, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
-            cCS.Add(new Text("text0_1", 0, 1300, "$50.", Vector2.Zero, Color.Black, "di"));
+            displayed.Add(new Background("bakery", 0, 100, Content.Load<Texture2D>("bakery")));
+            displayed.Add(new Graphic("baker", 0, 100, Content.Load<Texture2D>("baker"), baker.position, Color.White));
+            displayed.Add(new Graphic("table", 0, 100, Content.Load<Texture2D>("bakeryTable"), bakerTable.position, Color.White));
+            displayed.Add(new Text("text0_1", 0, 1300, "$50.", Vector2.Zero, Color.Black, "di"));
             cues.Add(new Sound("Baker_50Dollars", 0, 0));
             ulong time = 0;
             cues.Add(new Sound("Baker_Sell50_a", 1300, 0));

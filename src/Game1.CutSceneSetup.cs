@@ -107,8 +107,8 @@ namespace GetRichOrDoTA
             //Hobo
             hobo_hello      = new CutScene(LoadHobo_Hello, GameState.State.NormalGamePlay, 27);
 
-            //Cutscene1
-            openingScene = new CutScene(LoadCutScene1, GameState.State.NormalGamePlay, 25);
+            //Opening scene
+            openingScene = new CutScene(LoadOpeningScene, GameState.State.NormalGamePlay, 25);
     
             //Bman
             bman1_hello         = new CutScene(LoadBMan1_Hello, GameState.State.Dialogue, 34);
@@ -356,7 +356,7 @@ namespace GetRichOrDoTA
         /// The opening story. Cue times are on the scene clock, in the same units as the EndCue at
         /// 40000. Once that cue fires, control returns to the meanStreets room in NormalGamePlay.
         /// </summary>
-        public void LoadCutScene1()
+        public void LoadOpeningScene()
         {
             // Cues in allSceneObjects are scheduled by their start time. Cues in
             // currentlyDisplayedObjects are placed straight into the displayed list at scene

@@ -632,7 +632,7 @@ namespace GetRichOrDoTA
 
             // The opening cutscene is loaded before the room textures, and both rely on the rooms
             // and characters being fully set up above.
-            LoadCutScene1();
+            LoadOpeningScene();
             LoadCurrentRoomTextures();
         }
 

@@ -18,10 +18,10 @@ namespace GetRichOrDoTA
         public int ID;
         public delegate void LoadAction();
         /// <summary>
-        /// A delegate cannot go through content serialization, so la is skipped.
+        /// A delegate cannot go through content serialization, so loadAction is skipped.
         /// </summary>
         [ContentSerializerIgnore]
-        public LoadAction la;
+        public LoadAction loadAction;
 
         public List<Cue> allSceneObjects;
         public List<Cue> currentlyDisplayedObjects;
@@ -41,27 +41,27 @@ namespace GetRichOrDoTA
             this.currentlyDisplayedObjects = new List<Cue>();
             ID++;
         }
-        public CutScene(LoadAction la)
+        public CutScene(LoadAction loadAction)
         {
             this.allSceneObjects = new List<Cue>();
             this.currentlyDisplayedObjects = new List<Cue>();
-            this.la = la;
+            this.loadAction = loadAction;
         }
-        public CutScene(LoadAction la, GameState.State rejoinState)
+        public CutScene(LoadAction loadAction, GameState.State rejoinState)
         {
             this.allSceneObjects = new List<Cue>();
             this.currentlyDisplayedObjects = new List<Cue>();
-            this.la = la;
+            this.loadAction = loadAction;
             this.rejoinState = rejoinState;
         }
         /// <summary>
         /// Only this constructor takes an ID.
         /// </summary>
-        public CutScene(LoadAction la, GameState.State rejoinState, int ID)
+        public CutScene(LoadAction loadAction, GameState.State rejoinState, int ID)
         {
             this.allSceneObjects = new List<Cue>();
             this.currentlyDisplayedObjects = new List<Cue>();
-            this.la = la;
+            this.loadAction = loadAction;
             this.rejoinState = rejoinState;
             this.ID = ID;
         }

@@ -319,17 +319,17 @@ namespace GetRichOrDoTA
 				// showing.
 				gameState.money += 2000;
 
-				List<string> rwar = new List<string>();
-				rwar.Add("The DoDA cafe is for sale.");
-				rwar.Add("Rumour has it the owner went insane.");
-				rwar.Add("Some people just can't handle spism.");
+				List<string> forSaleText = new List<string>();
+				forSaleText.Add("The DoDA cafe is for sale.");
+				forSaleText.Add("Rumour has it the owner went insane.");
+				forSaleText.Add("Some people just can't handle spism.");
 
 				changeRoom(LanCafe, meanStreets, ego);				
                 	
                 	// The for-sale sign and its hotspot share the corner point (130, 318), so the
                 	// 153 by 76 click area starts where the sign is drawn.
                 	meanStreets.gameobjects.Add(new GameObject(new Vector2(130, 318), 2, "forSale"));
-               	    meanStreets.hotSpots.Add(new DisplayTextHS(new Rectangle(130, 318, 153, 76), true, rwar, "shit"));
+               	    meanStreets.hotSpots.Add(new DisplayTextHS(new Rectangle(130, 318, 153, 76), true, forSaleText, "shit"));
 					
 					// Removing LanCafeHS takes the cafe entrance off the street, so the cafe
 					// scenes in this file cannot be reached from meanStreets after this.
@@ -338,7 +338,7 @@ namespace GetRichOrDoTA
 					wonMission2();
 					// The hotspot added above keeps its own reference to the list, so clearing
 					// this local leaves the three lines of text in place.
-					rwar = null;
+					forSaleText = null;
 
 				displayed.Add (new Background("LanCafe", 0, 100, Content.Load<Texture2D>("LanCafe")));
 				displayed.Add (new Graphic("bman", 0, 100, Content.Load<Texture2D>("pikaFat"), new Vector2(500, 100), Color.White));
@@ -391,16 +391,16 @@ namespace GetRichOrDoTA
 				bakery.items.Add(stare_note);
 				insideMcDonalds.items.Add(not_jerk_note);
 
-				Rectangle murect;
-				murect = new Rectangle((int)stare_note.position.X, (int)stare_note.position.Y, 100,100);
-				bakery.hotSpots.Add(new CustomHS(murect,true,Stare_Note_Click,"stare_note","look"));
+				Rectangle noteRect;
+				noteRect = new Rectangle((int)stare_note.position.X, (int)stare_note.position.Y, 100,100);
+				bakery.hotSpots.Add(new CustomHS(noteRect,true,Stare_Note_Click,"stare_note","look"));
 
 				// Rectangle is a value type, so the copy passed to the bakery hotspot is not
 				// changed here; only X and Y move, and the 100 by 100 size carries over to the
 				// second hotspot.
-				murect.X = (int)not_jerk_note.position.X;
-				murect.Y = (int)not_jerk_note.position.Y;
-				insideMcDonalds.hotSpots.Add(new CustomHS(murect,true,Not_Jerk_Note_Click,"jerk_note","look"));
+				noteRect.X = (int)not_jerk_note.position.X;
+				noteRect.Y = (int)not_jerk_note.position.Y;
+				insideMcDonalds.hotSpots.Add(new CustomHS(noteRect,true,Not_Jerk_Note_Click,"jerk_note","look"));
 
 				// The character picture is placed at the origin with no offset, unlike the 500,
 				// 100 used in the cafe scenes.

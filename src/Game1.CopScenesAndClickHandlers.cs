@@ -326,7 +326,7 @@ namespace GetRichOrDoTA
             // The intercom hotspot names which cutscene to run.
             CutScene c =  allCutScenes[intercomHS.stuffToDoID];
             // The scene is prepared before it becomes current and the state flips to CutScene.
-            c.la();
+            c.loadAction();
             gameState.currentCutScene = c;
             gameState.currentState = GameState.State.CutScene;
 

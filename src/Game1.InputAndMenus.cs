@@ -466,7 +466,7 @@ namespace GetRichOrDoTA
                         CutScene cs = allCutScenes[d.leadsTo];
                         // The cut scene's action runs right away, before the state switches to
                         // play the scene.
-                        cs.la.Invoke();
+                        cs.loadAction.Invoke();
                         d.clickCount++;
                         gameState.currentState = GameState.State.CutScene;
                         gameState.currentCutScene = cs;
@@ -493,7 +493,7 @@ namespace GetRichOrDoTA
                 int lastIndex = gameState.currentDialogueOptions.options.Count - 1;
                 DialogueItem d = gameState.currentDialogueOptions.options[lastIndex];
                 CutScene cs = allCutScenes[d.leadsTo];
-                cs.la.Invoke();
+                cs.loadAction.Invoke();
                 d.clickCount++;
                 gameState.currentState = GameState.State.CutScene;
                 gameState.currentCutScene = cs;

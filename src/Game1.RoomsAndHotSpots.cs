@@ -122,7 +122,7 @@ namespace GetRichOrDoTA
                         DialogueHS HotSpot = (DialogueHS)h;
                         CutScene cs = allCutScenes[HotSpot.stuffToDoID]; // go to a cutscene and start a dialog
                         StopEffects();
-                        cs.la();
+                        cs.loadAction();
                         gameState.currentCutScene = cs;
                         gameState.currentState = GameState.State.CutScene;
                         gameState.currentDialogueOptions = gameState.DOList[HotSpot.dialogueOptions];
@@ -139,7 +139,7 @@ namespace GetRichOrDoTA
                         if (HotSpot.reactionItem.textureName == cursor.inventoryTextureName)
                         {
                             CutScene cs = allCutScenes[HotSpot.stuffToDoID];
-                            cs.la();
+                            cs.loadAction();
                             gameState.currentCutScene = cs;
                             gameState.currentState = GameState.State.CutScene;
                             newPosition = c.position.pos;

@@ -16,7 +16,7 @@ namespace Game.Tests
                 foreach (CutScene scene in driver.Get<CutScene[]>("allCutScenes").Where(s => s != null))
                 {
                     // As a dialogue choice starts a scene; its pictures are loaded here.
-                    scene.la.Invoke();
+                    scene.loadAction.Invoke();
                     foreach (var cue in scene.allSceneObjects.Concat(scene.currentlyDisplayedObjects))
                         if (cue.type == "Sound" || cue.type == "Music")
                             sounds.GetCue(cue.name).Dispose();
